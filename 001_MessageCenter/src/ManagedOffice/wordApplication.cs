@@ -1,0 +1,9 @@
+namespace ManagedOffice
+{
+	using System;
+	public interface wordApplication : IDisposable
+	{
+		CommandBars CommandBars { get; }
+
+	}	
+}

@@ -1,0 +1,9 @@
+namespace MessageCenter
+{
+	using Redemption;
+	public interface INamingSchema
+	{
+		string[] GenerateNameFields(RDOMail mail);
+		string GenerateName(RDOMail mail);
+	}
+}

@@ -1,0 +1,4 @@
+namespace MessageCenter
+{
+	public delegate void LogEventHandler(object sender, LogEventArgs args);	
+}

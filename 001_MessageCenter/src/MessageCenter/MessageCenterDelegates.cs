@@ -1,0 +1,4 @@
+namespace MessageCenter
+{
+	public delegate void DoExportToHTMLHandler(string EntryID, string location);
+}

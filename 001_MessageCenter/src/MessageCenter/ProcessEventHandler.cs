@@ -1,0 +1,4 @@
+namespace MessageCenter
+{
+	public delegate void ProcessEventHandler(object sender, ProcessLoopEventArgs args);	
+}

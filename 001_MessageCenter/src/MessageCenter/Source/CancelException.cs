@@ -1,0 +1,11 @@
+using System;
+
+namespace MessageCenter
+{
+    public sealed class CancelException : Exception
+    {
+        public CancelException()
+        {
+        }
+    }
+}

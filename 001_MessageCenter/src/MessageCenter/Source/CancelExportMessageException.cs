@@ -1,0 +1,11 @@
+using System;
+
+namespace MessageCenter
+{
+    public class CancelExportMessageException : Exception
+    {
+        public CancelExportMessageException()
+        {
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace ManagedOffice
+{
+	public delegate void BeforeFolderSwitchEventHandler(object sender, BeforeFolderSwitchEventArgs e);
+}

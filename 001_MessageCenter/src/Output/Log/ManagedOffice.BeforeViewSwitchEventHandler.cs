@@ -1,0 +1,4 @@
+namespace ManagedOffice
+{
+	public delegate void BeforeViewSwitchEventHandler(object sender, BeforeViewSwitchEventArgs e);
+}

@@ -1,0 +1,7 @@
+namespace ManagedOffice
+{
+	public interface COMAddIn
+	{
+		bool Connect { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using MessageCenter;
+
+namespace MessageExport.Forms
+{
+    public interface IProfileFormTab
+    {
+        void Deploy(ExportProfile _profile);
+        void Prepare();
+        void Apply();
+    }
+}

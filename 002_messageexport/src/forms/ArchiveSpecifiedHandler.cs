@@ -1,0 +1,6 @@
+using MessageCenter;
+
+namespace MessageExport.Forms
+{
+    public delegate void ArchiveSpecifiedHandler(bool ArchiveSpecified);
+}

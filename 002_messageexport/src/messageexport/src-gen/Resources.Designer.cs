@@ -1,0 +1,18 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Globalization;
+using System.Resources;
+
+[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0"), DebuggerNonUserCode]
+internal sealed class Resources2
+{
+    // Methods
+    internal Resources2()
+    {
+    }
+
+    // Fields
+    private static ResourceManager resourceMan;
+
+    private static CultureInfo resourceCulture;
+}
