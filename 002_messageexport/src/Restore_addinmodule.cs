@@ -289,13 +289,13 @@ namespace MessageExport
 
         private void SetSkin(OlVersion olVersion)
         {
-            if (OlVersion.Outlook2007 == olVersion)
+            if (OlVersion.OL2007 == olVersion)
                 defaultLookAndFeel1.LookAndFeel.SetStyle(LookAndFeelStyle.Skin, true, false, "Office 2007 Blue");
-            else if (OlVersion.Outlook2003 == olVersion)
+            else if (OlVersion.OL2003 == olVersion)
                 defaultLookAndFeel1.LookAndFeel.SetStyle(LookAndFeelStyle.Office2003, true, false, string.Empty);
-            else if (OlVersion.Outlook2002 == olVersion)
+            else if (OlVersion.OL2002 == olVersion)
                 defaultLookAndFeel1.LookAndFeel.SetStyle(LookAndFeelStyle.UltraFlat, true, false, string.Empty);
-            else if (olVersion == OlVersion.Outlook2000)
+            else if (olVersion == OlVersion.OL2000)
                 defaultLookAndFeel1.LookAndFeel.SetStyle(LookAndFeelStyle.Style3D, true, false, string.Empty);
 
         }
@@ -373,11 +373,11 @@ namespace MessageExport
 
                 bool recursive = false;
                 MAPIFolder f=null;
-                if (ExportTarget.CurrentFolder == ep.ExportTarget)
+                if (ExportTarget.SelectedFolders == ep.ExportTarget)
                 {
                     f = (MAPIFolder) Context.Instance.OutlookApp.ActiveExplorer().CurrentFolder;
                 }
-                else if (ExportTarget.CurrentFolderAndSubFolders == ep.ExportTarget)
+                else if (ExportTarget.SelectedFoldersWithSubfolders == ep.ExportTarget)
                 {
                     f = (MAPIFolder)Context.Instance.OutlookApp.ActiveExplorer().CurrentFolder;
                     recursive = true;
@@ -386,7 +386,7 @@ namespace MessageExport
                 {
                     f = (MAPIFolder)Context.Instance.OutlookApp.Session.GetFolderFromID(ep.PredefinedFolder, null);
                 }
-                else if (ExportTarget.PredefinedFolderAndSubFolders == ep.ExportTarget)
+                else if (ExportTarget.PredefinedFolderWithSubfolders == ep.ExportTarget)
                 {
                     f = (MAPIFolder)Context.Instance.OutlookApp.Session.GetFolderFromID(ep.PredefinedFolder, null);
                     recursive = true;

@@ -3,9 +3,6 @@ using System.Xml;
 
 namespace MessageCenter
 {
-    public enum ZipCompressLevel { Maximum, Medium, Fast, Store }
-    public enum ExportNameEmptySelection { FillPredeffinedWithIndex, AskForNewName, OverwritePredeffined, OverwriteAndAskPredeffined, OverwriteAndAsk, SkipAndLog, Skip }
-    public enum CompressZipMethod { Normal, SplitSize, Binding }
     public class CompressOutput : XmlStreamer
     {
         private ZipCompressLevel m_level = ZipCompressLevel.Medium;

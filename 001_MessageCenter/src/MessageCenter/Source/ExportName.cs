@@ -5,7 +5,6 @@ using Redemption;
 
 namespace MessageCenter
 {
-    public enum ExportNameSelect { AdvancedNameSchema, WizardNameSchema }
     public class ExportName : XmlStreamer
     {
         private AdvancedNamingSchema m_schema;

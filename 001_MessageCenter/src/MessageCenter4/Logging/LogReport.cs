@@ -94,7 +94,9 @@ namespace MessageCenter
             System.Reflection.PropertyInfo[] props = t1.GetProperties();
             for (int j = 0; j < props.Length; j++)
             {
-                object value = props[j].GetValue(System.Windows.Forms.SystemInformation.PowerStatus, null);
+                object value;
+                try { value = props[j].GetValue(null, null); } // static properties: no target (Mono has no PowerStatus)
+                catch (System.Reflection.TargetInvocationException ex) { value = ex.InnerException.Message; }
                 _info.Add(props[j].Name + " : " + value);
             }      
         }

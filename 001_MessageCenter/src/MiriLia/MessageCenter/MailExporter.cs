@@ -29,7 +29,7 @@ namespace MessageCenter
 			using (Log log = new Log("string GenerateFileName()"))
 			{
 				string text = string.Empty;
-				if (this.m_Profile.ExportName.ExportNameSelection == ExportNameSelect.AdvancedNamingSchema)
+				if (this.m_Profile.ExportName.ExportNameSelection == ExportNameSelect.AdvancedNameSchema)
 				{
 					text = this.m_Profile.ExportName.AdvancedNamingSchema.GenerateName(this.m_Mail);
 				}
@@ -39,7 +39,7 @@ namespace MessageCenter
 				}
 				if (string.IsNullOrEmpty(text))
 				{
-					if (this.m_Profile.ExportName.ExportNameEmptySelection == ExportNameEmptySelect.Ask)
+					if (this.m_Profile.ExportName.ExportNameEmptySelection == ExportNameEmptySelection.AskName)
 					{
 						GetFileNameDialog getFileNameDialog = new GetFileNameDialog();
 						if (this.m_Mail.Subject == null)
@@ -148,7 +148,7 @@ namespace MessageCenter
 					List<string> list = new List<string>();
 					list.AddRange(outputfolders);
 					list.AddRange(this.GenerateFolders());
-					if (this.m_Profile.CompressOutput.CompressMethod == CompressZipMethod.None)
+					if (this.m_Profile.CompressOutput.CompressMethod == CompressZipMethod.DoNotCompress)
 					{
 						this.m_OutputFolderName = this.ValidateOutputFolder(list.ToArray());
 						this.m_OutputTempFolder = this.m_OutputFolderName;
@@ -173,7 +173,7 @@ namespace MessageCenter
 				}
 				finally
 				{
-					if (this.m_Profile.CompressOutput.CompressMethod != CompressZipMethod.None)
+					if (this.m_Profile.CompressOutput.CompressMethod != CompressZipMethod.DoNotCompress)
 					{
 						Folders.Delete(this.m_CompressOutputFolder, true);
 					}
@@ -188,7 +188,7 @@ namespace MessageCenter
 				string text = Path.Combine(this.m_OutputFolderName, this.m_ExportedObjectName);
 				this.m_ExportHtmlImagesData = new List<string>();
 				ActionForExistedFiles actionForExistingFiles = this.m_Profile.ActionForExistingFiles;
-				if (this.m_Profile.ExportFormat == ExportFormat.Nothing)
+				if (this.m_Profile.ExportFormat == ExportFormat.DoNotExportBody)
 				{
 					return;
 				}
@@ -416,7 +416,7 @@ namespace MessageCenter
 			using (new Log("void ExportAttachments()"))
 			{
 				List<string> list = new List<string>();
-				if (this.m_Profile.ExportAttachments == ExportAttachmentsMode.Nothing || this.m_Mail.Attachments.Count == 0 || this.m_Profile.ExportFormat == ExportFormat.MSG || this.m_Profile.ExportFormat == ExportFormat.EML || this.m_Profile.ExportFormat == ExportFormat.MHT)
+				if (this.m_Profile.ExportAttachments == ExportAttachmentsMode.DontExport || this.m_Mail.Attachments.Count == 0 || this.m_Profile.ExportFormat == ExportFormat.MSG || this.m_Profile.ExportFormat == ExportFormat.EML || this.m_Profile.ExportFormat == ExportFormat.MHT)
 				{
 					this.m_AttachmentFileNames = null;
 					return;
@@ -618,7 +618,7 @@ namespace MessageCenter
 							}
 						}
 					}
-					if (ActionForExistedFiles.Overwrite == actionForExistingFiles)
+					if (ActionForExistedFiles.Rewrite == actionForExistingFiles)
 					{
 						text = path;
 					}
@@ -649,7 +649,7 @@ namespace MessageCenter
 			{
 				pwd = this.m_Profile.CompressOutput.Password;
 			}
-			if (this.m_Profile.CompressOutput.CompressMethod == CompressZipMethod.None)
+			if (this.m_Profile.CompressOutput.CompressMethod == CompressZipMethod.DoNotCompress)
 			{
 				return;
 			}

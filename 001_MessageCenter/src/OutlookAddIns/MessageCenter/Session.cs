@@ -8,8 +8,6 @@ using System.Reflection;
 
 namespace MessageCenter
 {
-    public delegate void ProcessEventHandler(object sender, ProcessLoopEventArgs e);
-
     // logging Session class
     public sealed class Session
     {
@@ -151,8 +149,8 @@ namespace MessageCenter
             LogReport.AddInfo("Redemption v." + mapiUtils.Version);
             LogReport.AddInfo("BCOMLib v." + typeof(BComLib.HTMLConverterClass).Assembly.GetName().Version.ToString());
             LogReport.AddInfo("PDFCreatorPilot3Lib v." + typeof(PDFCreatorPilot3Lib.PDFDocument3Class).Assembly.GetName().Version.ToString());
-            LogReport.AddInfo("HTML2PDFAddOn v." + typeof(HTML2PDFAddOn.HTML2PDFClass).Assembly.GetName().Version.ToString());
-            LogReport.AddInfo("XceedZipLib v." + typeof(XceedZipLib.XceedCompressionClass).Assembly.GetName().Version.ToString());
+            LogReport.AddInfo("HTML2PDFAddOn v." + typeof(HTML2PDFAddOn.HTML2PDF2Class).Assembly.GetName().Version.ToString());
+            LogReport.AddInfo("XceedZipLib v." + typeof(XceedZipLib.XceedZipClass).Assembly.GetName().Version.ToString());
         }
 
         public LogReport LogReport
@@ -266,7 +264,16 @@ namespace MessageCenter
                 }
             }
         }
-        internal bool ProcessLoopString(int count, int current, string task_desc, string step_desc)
+        internal void LogOut(string error)
+        {
+            this.LogReport.AddErrorLevel(error);
+
+            if (null != m_logError)
+            {
+                m_logError(this, new LogEventArgs(error));
+            }
+        }
+        internal bool UpdateProgress(int current, int count, string task_desc, string step_desc)
         {
             bool retval = true;
 

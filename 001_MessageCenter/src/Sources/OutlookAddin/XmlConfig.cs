@@ -17,6 +17,12 @@ namespace MessageCenter
 		public void Save(string path, XmlStreamer root)
 		{
 			XmlDocument doc = new XmlDocument();
+			using (XmlWriter wr = doc.CreateNavigator().AppendChild()) {
+				wr.WriteStartElement("exports");
+				root.Save(wr);
+				wr.WriteEndElement();
+			}
+			doc.Save(path);
 		}
 
 		protected override XmlStreamer DoCreateElement(string name)

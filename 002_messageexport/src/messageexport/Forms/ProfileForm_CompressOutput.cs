@@ -75,13 +75,13 @@ namespace MessageExport.Forms
 
             switch (_profile.CompressOutput.CompressMethod)
             {
-                case MessageCenter.CompressZipMethod.AutomaitcArchive:
+                case MessageCenter.CompressZipMethod.DoNotCompress:
                     radio_AutomaticalyCompress_Click(null, null);
                     break;
-                case MessageCenter.CompressZipMethod.CompressEach:
+                case MessageCenter.CompressZipMethod.InSeparatedArchive:
                     radio_CompressEach_Click(null, null);
                     break;
-                case MessageCenter.CompressZipMethod.CompressFolder:
+                case MessageCenter.CompressZipMethod.AllInOneArchive:
                     if (_profile.CompressOutput.OverwriteExistedFiles)
                     {
                         radio_CompressFolder_Click(null, null);
@@ -108,17 +108,17 @@ namespace MessageExport.Forms
             _profile.CompressOutput.Password                                        = textedit_ArchivePassword.Text;
             if (radio_AutomaticalyCompress.Checked)
             {
-                _profile.CompressOutput.CompressMethod = MessageCenter.CompressZipMethod.AutomaitcArchive;
+                _profile.CompressOutput.CompressMethod = MessageCenter.CompressZipMethod.DoNotCompress;
             }
             else if (radio_CompressEach.Checked)
             {
-                _profile.CompressOutput.CompressMethod = MessageCenter.CompressZipMethod.CompressEach;
+                _profile.CompressOutput.CompressMethod = MessageCenter.CompressZipMethod.InSeparatedArchive;
             }
             else
             {
                 if (textedit_PredefinedFileName.Text != string.Empty)
                 {
-                    _profile.CompressOutput.CompressMethod = MessageCenter.CompressZipMethod.CompressFolder;
+                    _profile.CompressOutput.CompressMethod = MessageCenter.CompressZipMethod.AllInOneArchive;
                     var _invalidPathChars = new string(Path.GetInvalidPathChars()) + '*';
                     _profile.CompressOutput.PredefinedFileName = MessageCenter.Helpers.ExportProfileHelper.ValidateName(textedit_PredefinedFileName.Text, _invalidPathChars.ToCharArray(), '_');
                     try
@@ -133,7 +133,7 @@ namespace MessageExport.Forms
                 else
                 {
                     _profile.CompressOutput.PredefinedFileName = textedit_PredefinedFileName.Text;
-                    _profile.CompressOutput.CompressMethod     = MessageCenter.CompressZipMethod.AutomaitcArchive;
+                    _profile.CompressOutput.CompressMethod     = MessageCenter.CompressZipMethod.DoNotCompress;
                 }
             }
             _profile.CompressOutput.OverwriteExistedFiles            = radio_OverwriteExisting.Checked;

@@ -77,7 +77,7 @@ namespace MessageExport.Forms
             emptyIndexLabelTextEdit.Text = _profile.ExportName.ForEmptyDefinedIndex;
 
 
-            if (_profile.ExportName.ExportNameEmptySelection == ExportNameEmptySelection.MessageSender)
+            if (_profile.ExportName.ExportNameEmptySelection == ExportNameEmptySelection.AskName)
             {
                 emptyMessageAsSender_CheckEdit_CheckedChanged(null, null);
             }
@@ -89,9 +89,9 @@ namespace MessageExport.Forms
 
             switch (_profile.ExportName.ExportNameSelection)
             {
-                case ExportNameSelect.Original: noRename_CheckEdit_CheckedChanged(null, null);
+                case ExportNameSelect.AdvancedNameSchema: noRename_CheckEdit_CheckedChanged(null, null);
                     break;
-                case ExportNameSelect.Advanced: useAdvancedProperties_checkEdit_CheckedChanged(null, null);
+                case ExportNameSelect.NamingSchemaWizard: useAdvancedProperties_checkEdit_CheckedChanged(null, null);
                     break;
                 default: throw new IndexOutOfRangeException(Resources.ProfileForm_ExportName_DeployProfile);
             }
@@ -110,11 +110,11 @@ namespace MessageExport.Forms
             
             if (noRename_checkEdit.Checked)
             {
-                _profile.ExportName.ExportNameSelection = ExportNameSelect.Original;
+                _profile.ExportName.ExportNameSelection = ExportNameSelect.AdvancedNameSchema;
             }
             else if (useAdvancedProperties_checkEdit.Checked)
             {
-                _profile.ExportName.ExportNameSelection = ExportNameSelect.Advanced;
+                _profile.ExportName.ExportNameSelection = ExportNameSelect.NamingSchemaWizard;
             }
             _profile.ExportName.WizardAdvancedNamingSchema.ActiveFields = wizardSchemaControl.Schema.ActiveFields;
             _profile.ExportName.AdvancedNamingSchema.Expression = nametemplateTextEdit.Text;
@@ -122,11 +122,11 @@ namespace MessageExport.Forms
 
             if (emptyMessageAsSender_CheckEdit.Checked)
             {
-                _profile.ExportName.ExportNameEmptySelection = ExportNameEmptySelection.MessageSender;
+                _profile.ExportName.ExportNameEmptySelection = ExportNameEmptySelection.AskName;
             }
             else
             {
-                _profile.ExportName.ExportNameEmptySelection = ExportNameEmptySelection.EmptyIndex;
+                _profile.ExportName.ExportNameEmptySelection = ExportNameEmptySelection.FillPredeffinedWithIndex;
             }
         }
 
@@ -301,7 +301,7 @@ namespace MessageExport.Forms
             // 
             this.emptyMessageAsSender_CheckEdit.Location = new System.Drawing.Point(30, 274);
             this.emptyMessageAsSender_CheckEdit.Name = "emptyMessageAsSender_CheckEdit";
-            this.emptyMessageAsSender_CheckEdit.Properties.Caption = "use sender email";
+            this.emptyMessageAsSender_CheckEdit.Properties.Caption = "ask for a name";
             this.emptyMessageAsSender_CheckEdit.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
             this.emptyMessageAsSender_CheckEdit.Properties.RadioGroupIndex = 3;
             this.emptyMessageAsSender_CheckEdit.Properties.ReadOnly = true;

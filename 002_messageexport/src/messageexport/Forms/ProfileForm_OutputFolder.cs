@@ -81,7 +81,7 @@ namespace MessageExport.Forms
             generateFolderTreeCheckEdit.Checked = _profile.OutputFolder.IsGeneratedFoldersTree;
             selectedNamingFolderTextEdit.Text = _profile.OutputFolder.PredefinedFolder;
 
-            if (_profile.OutputFolder.OutputFolderSelected == OutputFolderSelect.Advanced)
+            if (_profile.OutputFolder.OutputFolderSelected == OutputFolderSelect.Ask)
             {
                 selectFolderCheckEdit_CheckedChanged(null, null);
             }
@@ -106,7 +106,7 @@ namespace MessageExport.Forms
 
             if (selectFolderCheckEdit.Checked)
             {
-                _profile.OutputFolder.OutputFolderSelected = OutputFolderSelect.Advanced;
+                _profile.OutputFolder.OutputFolderSelected = OutputFolderSelect.Ask;
             }
             else
             {
@@ -123,7 +123,7 @@ namespace MessageExport.Forms
             else
             {
                 _profile.OutputFolder.PredefinedFolder = selectedNamingFolderTextEdit.Text;
-                _profile.OutputFolder.OutputFolderSelected = OutputFolderSelect.Advanced;
+                _profile.OutputFolder.OutputFolderSelected = OutputFolderSelect.Ask;
             }
         }
 

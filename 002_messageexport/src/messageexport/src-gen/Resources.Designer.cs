@@ -15,4 +15,21 @@ internal sealed class Resources2
     private static ResourceManager resourceMan;
 
     private static CultureInfo resourceCulture;
+
+    internal static ResourceManager ResourceManager
+    {
+        get
+        {
+            if (object.ReferenceEquals(resourceMan, null))
+            {
+                resourceMan = new ResourceManager("Resources2", typeof(Resources2).Assembly);
+            }
+            return resourceMan;
+        }
+    }
+
+    internal static string GetProfiles()
+    {
+        return ResourceManager.GetString("Profiles", resourceCulture);
+    }
 }

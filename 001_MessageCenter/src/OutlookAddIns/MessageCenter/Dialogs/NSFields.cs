@@ -204,12 +204,12 @@ namespace MessageCenter
 
         public int Count
         {
-            get { return m_result; }
+            get { return m_max; }
         }
 
         public int Current
         {
-            get { return m_max; }
+            get { return m_result; }
         }
 
         public string TaskDesc

@@ -62,7 +62,7 @@ namespace MessageExport.Forms
             for (int i = 1; i <= folders.Count; i++)
             {
                 string path = folders[i].FullFolderPath;
-                this.predefinedFolderCombo.Properties.Properties.Items.Add(new FolderItem(path, folders[i].EntryID));
+                this.predefinedFolderCombo.Properties.Items.Add(new FolderItem(path, folders[i].EntryID));
                 this.AddFolders(folders[i].Folders, path);
             }
         }
@@ -149,7 +149,7 @@ namespace MessageExport.Forms
                 this.clearHistoryButton.Enabled = this.turnOnHistoryCheck.Checked;
                 switch (((ExportTarget) EnumHelper.ParseDescription(typeof(ExportTarget), this.exportTargetCombo.SelectedItem.ToString())))
                 {
-                    case ExportTarget.ProprietaryFolder:
+                    case ExportTarget.PredefinedFolderWithSubfolders:
                     case ExportTarget.PredefinedFolder:
                         this.predefinedFolderCombo.Enabled = true;
                         break;
@@ -168,9 +168,9 @@ namespace MessageExport.Forms
                 }
                 switch (((ExportFormat) EnumHelper.ParseDescription(typeof(ExportFormat), this.exportFormatCombo.SelectedItem.ToString())))
                 {
-                    case ExportFormat.RTF:
+                    case ExportFormat.MSG:
                     case ExportFormat.MHT:
-                    case ExportFormat.TextInOneFile:
+                    case ExportFormat.EML:
                         this.attachmentsCombo.Enabled = false;
                         break;
 
@@ -309,7 +309,7 @@ namespace MessageExport.Forms
             this.sameFileLabel.Name = "textEditDefaultPath_label";
             this.sameFileLabel.Size = new Size(0x6f, 13);
             this.sameFileLabel.TabIndex = 0x22;
-            this.sameFileLabel.Text = "Predefined Folder:";
+            this.sameFileLabel.Text = "If file exists:";
             this.sameFileCombo.Location = new Point(0x9e, 0xe7);
             this.sameFileCombo.Name = "cmbSameFile";
             DevExpress.XtraEditors.Controls.EditorButtonCollection collection = this.sameFileCombo.Properties.Buttons;
@@ -324,7 +324,7 @@ namespace MessageExport.Forms
             this.attachmentsLabel.Name = "cmbSameFile_label";
             this.attachmentsLabel.Size = new Size(0x62, 13);
             this.attachmentsLabel.TabIndex = 0x20;
-            this.attachmentsLabel.Text = "If file exists:";
+            this.attachmentsLabel.Text = "Attachments:";
             this.attachmentsCombo.Location = new Point(0x9e, 0xcc);
             this.attachmentsCombo.Name = "cmbEmbeddedImagesExportMode";
             DevExpress.XtraEditors.Controls.EditorButtonCollection collection2 = this.attachmentsCombo.Properties.Buttons;
@@ -339,7 +339,7 @@ namespace MessageExport.Forms
             this.predefinedFolderLabel.Name = "cmbEmbeddedImagesExportMode_label";
             this.predefinedFolderLabel.Size = new Size(0x49, 13);
             this.predefinedFolderLabel.TabIndex = 30;
-            this.predefinedFolderLabel.Text = "Attachments:";
+            this.predefinedFolderLabel.Text = "Predefined Folder:";
             this.exportFormatCombo.Location = new Point(0x9e, 0xb1);
             this.exportFormatCombo.Name = "cmbExportFormat";
             DevExpress.XtraEditors.Controls.EditorButtonCollection collection3 = this.exportFormatCombo.Properties.Buttons;

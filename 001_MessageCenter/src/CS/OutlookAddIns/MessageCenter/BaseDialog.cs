@@ -1,0 +1,10 @@
+namespace MessageCenter
+{
+  public partial class BaseDialog : DevExpress.XtraEditors.XtraForm
+  {
+    public BaseDialog()
+    {
+      InitializeComponent();
+    }
+  }
+}

@@ -1,0 +1,57 @@
+using System.IO;
+using log4net.Appender;
+using log4net.Core;
+using log4net.Layout;
+using log4net.Repository.Hierarchy;
+using MessageCenter;
+using MessageCenter.Helpers;
+
+internal sealed partial class LogHolder
+{
+    // log4net: the "Log" logger writes into MessageExport.log in the data folder
+    private void j()
+    {
+        PatternLayout layout = new PatternLayout("%date [%thread] %-5level - %message%newline");
+        layout.ActivateOptions();
+
+        FileAppender appender = new FileAppender();
+        appender.File = Path.Combine(Folders.GetDataFolder(), "MessageExport.log");
+        appender.AppendToFile = true;
+        appender.Layout = layout;
+        appender.ActivateOptions();
+
+        Logger logger = (Logger)mLog.Logger;
+        logger.AddAppender(appender);
+        logger.Level = Level.All;
+        logger.Repository.Configured = true;
+    }
+
+    private void k()
+    {
+        Session.Instance.LogInfo += OnLogInfo;
+        Session.Instance.LogWarning += OnLogWarning;
+        Session.Instance.LogError += OnLogError;
+    }
+
+    private void l()
+    {
+        Session.Instance.LogInfo -= OnLogInfo;
+        Session.Instance.LogWarning -= OnLogWarning;
+        Session.Instance.LogError -= OnLogError;
+    }
+
+    private void OnLogInfo(object sender, LogEventArgs args)
+    {
+        mLog.Info(args.Message);
+    }
+
+    private void OnLogWarning(object sender, LogEventArgs args)
+    {
+        mLog.Warn(args.Message);
+    }
+
+    private void OnLogError(object sender, LogEventArgs args)
+    {
+        mLog.Error(args.Message);
+    }
+}

@@ -1,0 +1,12 @@
+using MessageExport.Properties;
+
+namespace MessageExport.Forms
+{
+    internal static class LookupStrings
+    {
+        internal static string u(int id)
+        {
+            return Resources.ResourceManager.GetString("LookupStrings." + id, Resources.Culture);
+        }
+    }
+}
