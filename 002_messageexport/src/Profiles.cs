@@ -234,7 +234,7 @@ namespace MessageExport
             string saved_active = this.active;
 
             int ind = this.IndexOf(this.active);
-            if ((ind >= 0) && !this.Item(ind).IsForQuickExport)
+            if ((ind < 0) || !this.Item(ind).IsForQuickExport)
                 this.active = null; // нельзя экспортировать с использованием не быстрого профиля
 
             if (this.active == null)

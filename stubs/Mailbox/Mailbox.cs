@@ -93,11 +93,11 @@ namespace Stubs
             return new MailMessage(this, file);
         }
 
-        /// <summary>A new file name in dir, from the current time.</summary>
+        /// <summary>A new file name in dir, from the current time (names made in the same millisecond sort in the order made).</summary>
         internal static string UniqueFile(string dir, string extension)
         {
             string name = DateTime.Now.ToString("yyyyMMdd-HHmmss-fff"), file = System.IO.Path.Combine(dir, name + extension);
-            for (int i = 1; File.Exists(file); i++) file = System.IO.Path.Combine(dir, name + "-" + i + extension);
+            for (int i = 1; File.Exists(file); i++) file = System.IO.Path.Combine(dir, name + "_" + i.ToString("D3") + extension);
             return file;
         }
     }

@@ -5,6 +5,7 @@ namespace Outlook
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Linq;
     using Stubs;
 
     public class Application
@@ -197,7 +198,16 @@ namespace Outlook
         {
             if (Convert.ToInt32(Type) != olHTML)
                 throw new NotSupportedException("SaveAs type " + Type);
-            File.WriteAllText(Path, Message.ToHtml());
+            // as Outlook's "Save as HTML": the inline images go into "<name>_files" beside the page, which points at them
+            string html = Message.ToHtml(), files = System.IO.Path.GetFileNameWithoutExtension(Path) + "_files";
+            foreach (MimeKit.MimePart part in Message.Mime.BodyParts.OfType<MimeKit.MimePart>().Where(p => p.ContentId != null && html.Contains("cid:" + p.ContentId)))
+            {
+                string dir = Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Path), files)).FullName;
+                using (FileStream f = File.Create(System.IO.Path.Combine(dir, part.FileName)))
+                    part.Content.DecodeTo(f);
+                html = html.Replace("cid:" + part.ContentId, files + "/" + part.FileName);
+            }
+            File.WriteAllText(Path, html);
         }
     }
 }

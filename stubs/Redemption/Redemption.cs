@@ -72,7 +72,14 @@ namespace Redemption
         public string To
         {
             get => string.Join("; ", Mime.To.Mailboxes.Select(m => string.IsNullOrEmpty(m.Name) ? m.Address : m.Name));
-            set { Mime.To.Clear(); Mime.To.AddRange(InternetAddressList.Parse(value.Replace(';', ','))); }
+            set
+            {
+                // like MAPI, a text that isn't an address stays an unresolved recipient
+                Mime.To.Clear();
+                InternetAddressList list;
+                if (InternetAddressList.TryParse(value.Replace(';', ','), out list)) Mime.To.AddRange(list);
+                else Mime.To.Add(new MailboxAddress(value, ""));
+            }
         }
         public string Body
         {

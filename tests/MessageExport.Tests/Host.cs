@@ -56,6 +56,8 @@ namespace MessageExport.Tests
             App = app;
             Module = module;
             Window = window;
+            // close the window on its thread at exit, so no control is left to a finalizer after GDI+ has shut down
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Ui(() => Window.Close());
         }
 
         /// <summary>Runs an action on the UI thread, as the user's action there; its exception comes back here.</summary>
@@ -111,7 +113,7 @@ namespace MessageExport.Tests
             p.ExportFormat = ExportFormat.MSG;
             p.IsForQuickExport = true;
             p.ExportName.ExportNameSelection = ExportNameSelect.AdvancedNameSchema;
-            p.ExportName.AdvancedNamingSchema.Expression = "%subject";
+            p.ExportName.AdvancedNamingSchema.Expression = "E-mail subject";
             p.OutputFolder.OutputFolderSelected = OutputFolderSelect.Predefined;
             p.OutputFolder.PredefinedFolder = Path.Combine(Root, p.Name);
             if (setup != null)
@@ -152,7 +154,7 @@ namespace MessageExport.Tests
                         return;
                     timer.Dispose();
                     answer.Form = form;
-                    answer.Text = string.Join(" ", Controls(form).Select(c => c.Text).Prepend(form.Text));
+                    answer.Text = string.Join(" ", Controls(form).Select(c => c.Text).Prepend(form.Text)) + (form.GetType().Name == "MessageBoxForm" ? " " + Field<string>(form, "msgbox_text") : "");
                     act(form);
                 };
                 timer.Start();

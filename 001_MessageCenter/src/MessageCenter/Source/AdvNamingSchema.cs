@@ -89,7 +89,7 @@ namespace MessageCenter
                         }
                         break;
                     case "Expression":
-                        this.m_expression = e.InnerText;
+                        this.Expression = e.InnerText;
                         break;
                     default:
                         break;

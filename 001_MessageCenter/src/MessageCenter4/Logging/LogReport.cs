@@ -18,12 +18,12 @@ namespace MessageCenter
         {
             get
             {                
-                string s = string.Empty;
+                System.Text.StringBuilder s = new System.Text.StringBuilder(); // the log holds up to 10000 lines: no quadratic +=
                 foreach (string str in _logList)
                 {
-                    s += str + Environment.NewLine;
+                    s.Append(str + Environment.NewLine);
                 }                  
-                return s;
+                return s.ToString();
             }
         }        
 

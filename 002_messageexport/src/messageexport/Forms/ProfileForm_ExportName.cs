@@ -97,7 +97,9 @@ namespace MessageExport.Forms
             }
 
             _advanced_schema = new AdvancedNamingSchema(new List<NSField>(_profile.ExportName.AdvancedNamingSchema.Fields));
-            wizardSchemaControl.Schema = _profile.ExportName.WizardAdvancedNamingSchema;
+            WizardNamingSchema wizard = new WizardNamingSchema(new List<NSField>(_profile.ExportName.WizardAdvancedNamingSchema.Fields));
+            wizard.ActiveFields = _profile.ExportName.WizardAdvancedNamingSchema.ActiveFields;
+            wizardSchemaControl.Schema = wizard;
 
 
             nametemplateTextEdit.Text = _profile.ExportName.AdvancedNamingSchema.Expression;

@@ -28,9 +28,12 @@ namespace MessageCenter
             set { textEdit1.Text = value; }
         }
 
+        /// <summary>
+        /// The name without its extension: the exporter adds the format's own.
+        /// </summary>
         public string FileName
         {
-            get { return textEdit1.Text; }
+            get { return System.IO.Path.GetFileNameWithoutExtension(textEdit1.Text); }
         }
 
         #region Windows Form Designer generated code
