@@ -16,17 +16,6 @@ namespace MessageExport.Tests
 {
     public class ExportTests
     {
-        /// <summary>A profile naming files by subject (the expression's subject field).</summary>
-        private static ExportProfile Profile(Action<ExportProfile> setup = null)
-        {
-            return Host.Profile(p =>
-            {
-                p.ExportName.AdvancedNamingSchema.Expression = "E-mail subject";
-                if (setup != null)
-                    setup(p);
-            });
-        }
-
         private static string[] Exported(ExportProfile p)
         {
             return Host.Files(p.OutputFolder.PredefinedFolder);
@@ -45,29 +34,29 @@ namespace MessageExport.Tests
         public void ExportFromEachControlTakesTheProfilesTargetMessages()
         {
             // selected messages (toolbar): the selected one, not the first
-            ExportProfile p = Profile();
+            ExportProfile p = Host.Profile();
             Host.Folder(Host.Mail("First"), Host.Mail("Second"), Host.Mail("Third"));
             Host.Ui(() => Host.Window.SelectMessages(1));
             Host.Click("cmdAbout");
             Assert.Equal(new[] { "Second.msg" }, Exported(p));
 
             // empty selection: nothing
-            p = Profile();
+            p = Host.Profile();
             Host.Ui(() => Host.Window.SelectMessages());
             Host.Click("cmdAbout");
             Assert.Empty(Exported(p));
 
             // current folder (context menu): its messages, last first; its subfolders only "with subfolders"
-            p = Profile(x => x.ExportTarget = ExportTarget.SelectedFolders);
+            p = Host.Profile(x => x.ExportTarget = ExportTarget.SelectedFolders);
             MailFolder folder = Host.Folder(Host.Mail("Top A"), Host.Mail("Top B"));
             Host.Click("cmdAbout2");
             Assert.Equal(new[] { "Top B.msg" }, Exported(p));
-            p = Profile(x => x.ExportTarget = ExportTarget.SelectedFolders);
+            p = Host.Profile(x => x.ExportTarget = ExportTarget.SelectedFolders);
             folder = Host.Folder();
             Sub(folder, Host.Mail("Below"));
             Host.Click("cmdAbout2");
             Assert.Empty(Exported(p));
-            p = Profile(x => x.ExportTarget = ExportTarget.SelectedFoldersWithSubfolders);
+            p = Host.Profile(x => x.ExportTarget = ExportTarget.SelectedFoldersWithSubfolders);
             Host.Click("cmdAbout2");
             Assert.Equal(new[] { "Below.msg" }, Exported(p));
 
@@ -77,7 +66,7 @@ namespace MessageExport.Tests
             Host.Folder(Host.Mail("Open one"));
             foreach (var target in new[] { Tuple.Create(ExportTarget.PredefinedFolder, below, 1), Tuple.Create(ExportTarget.PredefinedFolder, predefined, 0), Tuple.Create(ExportTarget.PredefinedFolderWithSubfolders, predefined, 1) })
             {
-                p = Profile(x => { x.ExportTarget = target.Item1; x.PredefinedFolder = target.Item2.EntryID; });
+                p = Host.Profile(x => { x.ExportTarget = target.Item1; x.PredefinedFolder = target.Item2.EntryID; });
                 Host.Click("cmdButtonAbout3");
                 Assert.Equal(new[] { "Predefined.msg" }.Take(target.Item3), Exported(p));
             }
@@ -86,7 +75,7 @@ namespace MessageExport.Tests
         [Fact]
         public void ExportWithOptionsDialogFirstExportsOnlyOnOk()
         {
-            ExportProfile p = Profile(x => x.DisplayDialogBeforeExport = true);
+            ExportProfile p = Host.Profile(x => x.DisplayDialogBeforeExport = true);
             Host.Folder(Host.Mail("Optioned"));
             Answer cancel = Host.When<MessageExport.Forms.ProfileForm>(f => Host.Press(f, "Cancel"));
             Host.Click("cmdAbout");
@@ -103,7 +92,7 @@ namespace MessageExport.Tests
             string printer = Path.Combine(Host.Root, "printer");
             foreach (ExportFormat format in Enum.GetValues(typeof(ExportFormat)))
             {
-                ExportProfile p = Profile(x => x.ExportFormat = format);
+                ExportProfile p = Host.Profile(x => x.ExportFormat = format);
                 Host.Folder(Host.Mail("Kind " + format, "Body of " + format));
                 int printed = Host.Files(printer).Length;
                 Host.Click("cmdAbout");
@@ -139,7 +128,7 @@ namespace MessageExport.Tests
         [Fact]
         public void HtmlExportSavesInlineImagesBesideThePage()
         {
-            ExportProfile p = Profile(x => x.ExportFormat = ExportFormat.HTML);
+            ExportProfile p = Host.Profile(x => x.ExportFormat = ExportFormat.HTML);
             byte[] png = { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 };
             BodyBuilder body = new BodyBuilder();
             body.LinkedResources.Add("logo.png", png).ContentId = "logo@example.com";
@@ -158,12 +147,12 @@ namespace MessageExport.Tests
         [Fact]
         public void FileNamesComeFromTheExpressionOrTheWizardWithInvalidCharactersReplaced()
         {
-            ExportProfile p = Profile(x => x.ExportName.AdvancedNamingSchema.Expression = "E-mail subject %from_name");
+            ExportProfile p = Host.Profile(x => x.ExportName.AdvancedNamingSchema.Expression = "E-mail subject %from_name");
             Host.Folder(Host.Mail("Q#1/2"));
             Host.Click("cmdAbout");
             Assert.Equal(new[] { "Q_1_2 Alice Archer.msg" }, Exported(p));
 
-            p = Profile(x =>
+            p = Host.Profile(x =>
             {
                 x.ExportName.ExportNameSelection = ExportNameSelect.NamingSchemaWizard;
                 NSField[] fields = x.ExportName.WizardAdvancedNamingSchema.Fields;
@@ -178,7 +167,7 @@ namespace MessageExport.Tests
         public void AnEmptyNameIsAskedForOrPredefined()
         {
             // asked: OK exports under the typed name, Skip goes on with the next message, Cancel stops
-            ExportProfile p = Profile(x => { x.ExportTarget = ExportTarget.SelectedFolders; x.ExportName.ExportNameEmptySelection = ExportNameEmptySelection.AskName; });
+            ExportProfile p = Host.Profile(x => { x.ExportTarget = ExportTarget.SelectedFolders; x.ExportName.ExportNameEmptySelection = ExportNameEmptySelection.AskName; });
             Host.Folder(Host.Mail("Named"), Host.Mail(""));
             string preset = null;
             Host.When<GetFileNameDialog>(f => { TextBox name = Host.Field<TextBox>(f, "textEdit1"); preset = name.Text; name.Text = "Typed.msg"; Host.Press(f, "OK"); });
@@ -192,7 +181,7 @@ namespace MessageExport.Tests
             Host.Click("cmdAbout");
             Assert.Equal(new[] { "Named.msg", "Typed.msg" }, Exported(p));
 
-            p = Profile(x => { x.ExportName.ExportNameEmptySelection = ExportNameEmptySelection.FillPredeffinedWithIndex; x.ExportName.ForEmptyDefinedIndex = "Nameless"; });
+            p = Host.Profile(x => { x.ExportName.ExportNameEmptySelection = ExportNameEmptySelection.FillPredeffinedWithIndex; x.ExportName.ForEmptyDefinedIndex = "Nameless"; });
             Host.Ui(() => Host.Window.SelectMessages(1));
             Host.Click("cmdAbout2");
             Assert.Equal(new[] { "Nameless.msg" }, Exported(p));
@@ -203,7 +192,7 @@ namespace MessageExport.Tests
         {
             foreach (var rule in new[] { Tuple.Create(ActionForExistedFiles.Rewrite, ""), Tuple.Create(ActionForExistedFiles.Ask, "Yes"), Tuple.Create(ActionForExistedFiles.Ask, "No"), Tuple.Create(ActionForExistedFiles.AppendWithUniqueIndex, "") })
             {
-                ExportProfile p = Profile(x => x.ActionForExistingFiles = rule.Item1);
+                ExportProfile p = Host.Profile(x => x.ActionForExistingFiles = rule.Item1);
                 Directory.CreateDirectory(p.OutputFolder.PredefinedFolder);
                 File.WriteAllText(Path.Combine(p.OutputFolder.PredefinedFolder, "Same.msg"), "old");
                 Host.Folder(Host.Mail("Same"));
@@ -222,7 +211,7 @@ namespace MessageExport.Tests
         {
             // asked: the folder browser; the user opens Desktop > Personal (HOME) and picks a folder there, or cancels
             string picked = Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Picked")).FullName;
-            ExportProfile p = Profile(x => x.OutputFolder.OutputFolderSelected = OutputFolderSelect.Ask);
+            ExportProfile p = Host.Profile(x => x.OutputFolder.OutputFolderSelected = OutputFolderSelect.Ask);
             Host.Folder(Host.Mail("Asked"));
             Host.When(f => f.Text == "Browse For Folder", f => Host.Press(f, "Cancel"));
             Host.Click("cmdAbout");
@@ -241,7 +230,7 @@ namespace MessageExport.Tests
             Assert.Equal(new[] { "Asked.msg" }, Host.Files(picked));
 
             // predefined, with the folders tree: a folder by each field of the wizard's schema
-            p = Profile(x =>
+            p = Host.Profile(x =>
             {
                 x.OutputFolder.IsGeneratedFoldersTree = true;
                 NSField[] fields = x.OutputFolder.WizardNamingSchema.Fields;
@@ -257,7 +246,7 @@ namespace MessageExport.Tests
         {
             foreach (ExportFormat format in new[] { ExportFormat.TXT, ExportFormat.MSG })
             {
-                ExportProfile p = Profile(x => { x.ExportFormat = format; x.ExportAttachments = ExportAttachmentsMode.AsFiles; });
+                ExportProfile p = Host.Profile(x => { x.ExportFormat = format; x.ExportAttachments = ExportAttachmentsMode.AsFiles; });
                 Host.Folder(Host.Mail("With files", "Hello", "a.txt", "b.dat"));
                 Host.Click("cmdAbout");
                 string[] expected = format == ExportFormat.TXT ? new[] { "a.txt", "b.dat", "With files.txt" } : new[] { "With files.msg" };
@@ -276,7 +265,7 @@ namespace MessageExport.Tests
         [Fact]
         public void CompressionWritesAZipPerMessageOrAllIntoOne()
         {
-            ExportProfile p = Profile(x => x.CompressOutput.CompressMethod = CompressZipMethod.InSeparatedArchive);
+            ExportProfile p = Host.Profile(x => x.CompressOutput.CompressMethod = CompressZipMethod.InSeparatedArchive);
             Host.Folder(Host.Mail("Zipped"));
             Host.Click("cmdAbout");
             Assert.Equal(new[] { "Zipped.msg.zip" }, Exported(p));
@@ -284,7 +273,7 @@ namespace MessageExport.Tests
 
             // all in one archive at the predefined path, with its level and password
             string all = Path.Combine(Host.Root, "all.zip");
-            p = Profile(x =>
+            p = Host.Profile(x =>
             {
                 x.CompressOutput.CompressMethod = CompressZipMethod.AllInOneArchive;
                 x.CompressOutput.PredefinedFileName = all;
@@ -304,7 +293,7 @@ namespace MessageExport.Tests
 
             // an existing archive: added to with the names indexed, or overwritten after asking, or just overwritten
             string same = Path.Combine(Host.Root, "same.zip");
-            Func<bool, bool, ExportProfile> zip = (overwrite, ask) => Profile(x =>
+            Func<bool, bool, ExportProfile> zip = (overwrite, ask) => Host.Profile(x =>
             {
                 x.CompressOutput.CompressMethod = CompressZipMethod.AllInOneArchive;
                 x.CompressOutput.PredefinedFileName = same;
@@ -329,7 +318,7 @@ namespace MessageExport.Tests
         [Fact]
         public void HistorySkipsExportedMessagesUntilCleared()
         {
-            ExportProfile p = Profile(x => { x.ExportTarget = ExportTarget.SelectedFolders; x.TurnOnHistory = true; });
+            ExportProfile p = Host.Profile(x => { x.ExportTarget = ExportTarget.SelectedFolders; x.TurnOnHistory = true; });
             Host.Folder(Host.Mail("Older"), Host.Mail("Newer"));
             Host.Click("cmdAbout");
             Host.Click("cmdAbout");
@@ -347,13 +336,13 @@ namespace MessageExport.Tests
         public void AfterEachMessageTheSourceIsRemovedAndTheCommandRun()
         {
             // removed: at once, or after asking (No keeps it, Yes removes it)
-            Profile(x => x.IsOnAfterExportEachRemoveSrcMsg = true);
+            Host.Profile(x => x.IsOnAfterExportEachRemoveSrcMsg = true);
             MailFolder folder = Host.Folder(Host.Mail("Removed"));
             Host.Click("cmdAbout");
             Assert.Empty(folder.Messages);
             foreach (string answer in new[] { "No", "Yes" })
             {
-                ExportProfile p = Profile(x => { x.IsOnAfterExportEachRemoveSrcMsg = true; x.IsOnAfterExportEachAsk = true; });
+                ExportProfile p = Host.Profile(x => { x.IsOnAfterExportEachRemoveSrcMsg = true; x.IsOnAfterExportEachAsk = true; });
                 folder = Host.Folder(Host.Mail("Asked"));
                 Answer asked = Host.MessageBox(answer);
                 Host.Click("cmdAbout");
@@ -364,7 +353,7 @@ namespace MessageExport.Tests
 
             // the shell command (cmd /C ...), run beside the export
             string done = Path.Combine(Host.Root, "command done");
-            Profile(x => { x.IsOnAfterExportEach = true; x.OnAfterExportEachShellCommand = "echo exported > \"" + done + "\""; });
+            Host.Profile(x => { x.IsOnAfterExportEach = true; x.OnAfterExportEachShellCommand = "echo exported > \"" + done + "\""; });
             Host.Folder(Host.Mail("Commanded"));
             Host.Click("cmdAbout");
             for (int i = 0; i < 100 && !(File.Exists(done) && new FileInfo(done).Length > 0); i++)
@@ -380,7 +369,7 @@ namespace MessageExport.Tests
             Host.Folder(Host.Mail("Kept"), Host.Mail(""), Host.Mail(""));
             foreach (bool cancel in new[] { false, true })
             {
-                ExportProfile p = Profile(x => { x.ExportTarget = ExportTarget.SelectedFolders; x.ExportName.ExportNameEmptySelection = ExportNameEmptySelection.AskName; });
+                ExportProfile p = Host.Profile(x => { x.ExportTarget = ExportTarget.SelectedFolders; x.ExportName.ExportNameEmptySelection = ExportNameEmptySelection.AskName; });
                 Answer progress = Host.When(f => f is ProgressDialog && f.Enabled, f => { if (cancel) Host.Press(f, "Cancel"); });
                 Host.When<GetFileNameDialog>(first =>
                 {
