@@ -82,6 +82,7 @@ namespace MessageExport.Tests
                 });
                 Host.Press(f, "New...");
                 Assert.Contains(name, list.Items.Cast<string>());
+                Assert.Equal(name, Context.Instance.Profiles.Active);
                 Assert.Equal("MSG", Saved(name, "ExportFormat"));
 
                 list.SelectedItem = name;
@@ -126,12 +127,29 @@ namespace MessageExport.Tests
             Answer editor = Host.When(f => armed && f is ProfileForm, f => Host.Press(f, "Cancel"));
             try
             {
-                // export: "How to buy a license" leads to the options
-                Answer options = Host.When<OptionsForm>(f => Host.Press(f, "Close"));
+                // export: "How to buy a license" leads to the options, where Edit and New show the dialog too and Remove still works
+                int refused = 0;
+                Answer options = Host.When<OptionsForm>(f =>
+                {
+                    Host.Field<ListBoxControl>(f, "m_ListProfiles").SelectedItem = p.Name;
+                    foreach (string button in new[] { "Edit...", "New..." })
+                    {
+                        Host.When(d => d is TrialExpiredDialog || d is ProfileForm, d =>
+                        {
+                            refused += d is TrialExpiredDialog ? 1 : 0;
+                            Host.Press(d, d is ProfileForm ? "Cancel" : "MessageExport");
+                        });
+                        Host.Press(f, button);
+                    }
+                    Host.Press(f, "Remove");
+                    Host.Press(f, "Close");
+                });
                 Answer expired = Host.When<TrialExpiredDialog>(f => Host.Press(f, "How to buy a license"));
                 Host.Click("cmdAbout");
                 Assert.Contains("The free evaluation period of this software has expired.", expired.Text);
                 Assert.NotNull(options.Form);
+                Assert.Equal(2, refused);
+                Assert.Equal(-1, Context.Instance.Profiles.IndexOf(p.Name));
                 Assert.Empty(Host.Files(p.OutputFolder.PredefinedFolder));
 
                 // edit: the dialog closed with its other button, and no editor

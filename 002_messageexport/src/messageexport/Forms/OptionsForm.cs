@@ -38,12 +38,25 @@ namespace MessageExport.Forms
                 m_LabelTrial.Text = "Evaluation version: " + Helper.DaysLeft() + " days left.";
         }
 
+        // the same check as the toolbar's editor button: no editor once the trial has expired
+        private static bool TrialExpired()
+        {
+            if (Helper.IsActivated() || !Helper.IsExpired())
+                return false;
+            using (TrialExpiredDialog d = new TrialExpiredDialog())
+                d.ShowDialog();
+            return true;
+        }
+
         private void buttonNew_Click(object sender, EventArgs e)
         {
+            if (TrialExpired())
+                return;
             ExportProfile profile = new ExportProfile();
             if (DialogResult.OK == ProfileForm.Show(profile))
             {
                 Context.Instance.Profiles.Add(profile);
+                Context.Instance.Profiles.Active = profile.Name;
                 Context.Instance.Profiles.Save();
                 DeployProfiles();
             }
@@ -51,6 +64,8 @@ namespace MessageExport.Forms
 
         private void buttonEdit_Click(object sender, EventArgs e)
         {
+            if (TrialExpired())
+                return;
             ExportProfile profile = Context.Instance.Profiles.Item(m_ListProfiles.SelectedItem as string);
             if (profile != null && DialogResult.OK == ProfileForm.Show(profile))
             {
