@@ -41,7 +41,7 @@ namespace MessageExport.Forms
         // the same check as the toolbar's editor button: no editor once the trial has expired
         private static bool TrialExpired()
         {
-            if (Helper.IsActivated() || !Helper.IsExpired())
+            if (Helper.IsValid())
                 return false;
             using (TrialExpiredDialog d = new TrialExpiredDialog())
                 d.ShowDialog();
