@@ -159,6 +159,28 @@ namespace MessageExport.Tests
             Host.Ui(() => new MailExporter().ExportMessages(ids, ExportTo(ignored)));
             Assert.Equal(new[] { "Free.msg" }, Host.Files(ignored));
 
+            // removing the sources after all: a message ignored on error or skipped by the history was not exported, and stays
+            ExportProfile remove = ExportTo(blocked("remove"));
+            remove.IsOnAfterExportAllRemoveSrcMsg = true;
+            remove.TurnOnHistory = true;
+            new ExportHistory(remove.HistoryFileName).Add(ids[1]);
+            Host.MessageBox("Ignore");
+            Host.Ui(() => new MailExporter().ExportMessages(ids, remove));
+            File.Delete(remove.HistoryFileName);
+            Assert.Equal(new[] { "Blocked", "Free" }, folder.Messages.Select(m => m.Subject));
+
+            // an IO error out of the HTML export (a name too long for the file system): Ignore goes on to the next message
+            MimeKit.MimeMessage html = Host.Mail(new string('L', 300));
+            html.Body = new MimeKit.TextPart("html") { Text = "<p>Long</p>" };
+            string[] longFirst = { folder.Add(html).EntryID, ids[1] };
+            string skipped = Out("io");
+            ExportProfile htm = ExportTo(skipped);
+            htm.ExportFormat = ExportFormat.HTML;
+            Answer io = Host.MessageBox("Ignore");
+            Host.Ui(() => new MailExporter().ExportMessages(longFirst, htm));
+            Assert.Contains("Mail Message can't be exported", io.Text);
+            Assert.Equal(new[] { "Free.htm" }, Host.Files(skipped));
+
             string retried = blocked("retry");
             Answer retry = Host.When(f => f.GetType().Name == "MessageBoxForm", f =>
             {

@@ -707,6 +707,7 @@ namespace MessageCenter
 						array[0] = Folders.GetTemp();
 					}
 					this.m_ProcessAllInOneArchive = true;
+					List<string> exported = new List<string>();
 					for (int i = 0; i < mids.Length; i++)
 					{
 						string text = mids[i];
@@ -725,6 +726,7 @@ namespace MessageCenter
 							try
 							{
 								this.ExportMessage(array, text);
+								exported.Add(text);
 								if (this.m_Profile.TurnOnHistory)
 								{
 									this.m_History.Add(text);
@@ -740,8 +742,14 @@ namespace MessageCenter
 							}
 							catch (IOException ex)
 							{
-								this.ProcedureForErrorExportExcaption("[ERROR] CTraceScan::ExportMailMessages\t\tMail Message can't be exported", ex);
-								retry = true;
+								try
+								{
+									this.ProcedureForErrorExportExcaption("[ERROR] CTraceScan::ExportMailMessages\t\tMail Message can't be exported", ex);
+									retry = true;
+								}
+								catch (CancelExportMessageException)
+								{
+								}
 							}
 						}
 						while (retry);
@@ -750,7 +758,7 @@ namespace MessageCenter
 							throw new CancelExportException();
 						}
 					}
-					this.PerformAfterExportAll(mids);
+					this.PerformAfterExportAll(exported.ToArray());
 				}
 				catch (CancelExportException)
 				{

@@ -31,7 +31,7 @@ namespace MessageCenter
             List<char> invalids = new List<char>();
 
             // collect invalid chars
-            invalids.AddRange(Path.GetInvalidPathChars());
+            invalids.AddRange(Path.GetInvalidFileNameChars());
             invalids.Add(Path.DirectorySeparatorChar);
             invalids.Add(Path.AltDirectorySeparatorChar);
             invalids.Add(Path.VolumeSeparatorChar);
