@@ -110,7 +110,7 @@ namespace MessageExport
             this.cmdExport.Style = AddinExpress.MSO.ADXMsoButtonStyle.msoButtonIcon;
             this.cmdExport.Temporary = true;
             this.cmdExport.UpdateCounter = 22;
-            this.cmdExport.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.cmdExport_Click);
+            this.cmdExport.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.cmdAbout_Click);
             // 
             // imageList1
             // 
@@ -139,7 +139,7 @@ namespace MessageExport
             this.cmdAbout.Style = AddinExpress.MSO.ADXMsoButtonStyle.msoButtonIcon;
             this.cmdAbout.Temporary = true;
             this.cmdAbout.UpdateCounter = 10;
-            this.cmdAbout.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.cmdAbout_Click);
+            this.cmdAbout.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.cmdExport_Click);
             // 
             // foldrMessageExport
             // 
@@ -228,7 +228,7 @@ namespace MessageExport
             this.ADXCommandBarButton3.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.ADXCommandBarButton3.Temporary = true;
             this.ADXCommandBarButton3.UpdateCounter = 4;
-            this.ADXCommandBarButton3.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.ADXCommandBarButton2_Click);
+            this.ADXCommandBarButton3.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.ADXCommandBarButton3_Click);
             // 
             // ADXCommandBarButton2
             // 
@@ -237,7 +237,7 @@ namespace MessageExport
             this.ADXCommandBarButton2.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.ADXCommandBarButton2.Temporary = true;
             this.ADXCommandBarButton2.UpdateCounter = 2;
-            this.ADXCommandBarButton2.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.ADXCommandBarButton3_Click);
+            this.ADXCommandBarButton2.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.ADXCommandBarButton2_Click);
             // 
             // AddinModule
             // 

@@ -37,13 +37,13 @@ namespace MessageExport.Tests
             ExportProfile p = Host.Profile();
             Host.Folder(Host.Mail("First"), Host.Mail("Second"), Host.Mail("Third"));
             Host.Ui(() => Host.Window.SelectMessages(1));
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Equal(new[] { "Second.msg" }, Exported(p));
 
             // empty selection: nothing
             p = Host.Profile();
             Host.Ui(() => Host.Window.SelectMessages());
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Empty(Exported(p));
 
             // current folder (context menu): its messages, last first; its subfolders only "with subfolders"
@@ -78,11 +78,11 @@ namespace MessageExport.Tests
             ExportProfile p = Host.Profile(x => x.DisplayDialogBeforeExport = true);
             Host.Folder(Host.Mail("Optioned"));
             Answer cancel = Host.When<MessageExport.Forms.ProfileForm>(f => Host.Press(f, "Cancel"));
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Contains(p.Name, cancel.Text);
             Assert.Empty(Exported(p));
             Host.When<MessageExport.Forms.ProfileForm>(f => Host.Press(f, "OK"));
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Equal(new[] { "Optioned.msg" }, Exported(p));
         }
 
@@ -95,7 +95,7 @@ namespace MessageExport.Tests
                 ExportProfile p = Host.Profile(x => x.ExportFormat = format);
                 Host.Folder(Host.Mail("Kind " + format, "Body of " + format));
                 int printed = Host.Files(printer).Length;
-                Host.Click("cmdAbout");
+                Host.Click("cmdExport");
                 string[] files = Exported(p);
                 if (format == ExportFormat.DoNotExportBody || format == ExportFormat.ToPrinter)
                 {
@@ -136,7 +136,7 @@ namespace MessageExport.Tests
             MimeMessage m = Host.Mail("Logo");
             m.Body = body.ToMessageBody();
             Host.Folder(m);
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             string[] files = Exported(p);
             Assert.Equal("Logo.htm", files[0]);
             string image = files.Single(f => f.StartsWith("Logo_files"));
@@ -149,7 +149,7 @@ namespace MessageExport.Tests
         {
             ExportProfile p = Host.Profile(x => x.ExportName.AdvancedNamingSchema.Expression = "E-mail subject %from_name");
             Host.Folder(Host.Mail("Q#1/2"));
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Equal(new[] { "Q_1_2 Alice Archer.msg" }, Exported(p));
 
             p = Host.Profile(x =>
@@ -159,7 +159,7 @@ namespace MessageExport.Tests
                 x.ExportName.WizardAdvancedNamingSchema.ActiveFields = new[] { fields.First(f => f.Name == "FromName"), fields.First(f => f.ToString() == "Text[-]"), fields.First(f => f.Name == "Subject") };
             });
             Host.Folder(Host.Mail("Wizard"));
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Equal(new[] { "Alice Archer-Wizard.msg" }, Exported(p));
         }
 
@@ -171,14 +171,14 @@ namespace MessageExport.Tests
             Host.Folder(Host.Mail("Named"), Host.Mail(""));
             string preset = null;
             Host.When<GetFileNameDialog>(f => { TextBox name = Host.Field<TextBox>(f, "textEdit1"); preset = name.Text; name.Text = "Typed.msg"; Host.Press(f, "OK"); });
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Equal(".msg", preset);
             Assert.Equal(new[] { "Typed.msg" }, Exported(p));
             Host.When<GetFileNameDialog>(f => Host.Press(f, "Skip"));
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Equal(new[] { "Named.msg", "Typed.msg" }, Exported(p));
             Host.When<GetFileNameDialog>(f => Host.Press(f, "Cancel"));
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Equal(new[] { "Named.msg", "Typed.msg" }, Exported(p));
 
             p = Host.Profile(x => { x.ExportName.ExportNameEmptySelection = ExportNameEmptySelection.FillPredeffinedWithIndex; x.ExportName.ForEmptyDefinedIndex = "Nameless"; });
@@ -197,7 +197,7 @@ namespace MessageExport.Tests
                 File.WriteAllText(Path.Combine(p.OutputFolder.PredefinedFolder, "Same.msg"), "old");
                 Host.Folder(Host.Mail("Same"));
                 Answer asked = rule.Item2 == "" ? null : Host.MessageBox(rule.Item2);
-                Host.Click("cmdAbout");
+                Host.Click("cmdExport");
                 bool indexed = rule.Item1 == ActionForExistedFiles.AppendWithUniqueIndex || rule.Item2 == "No";
                 Assert.Equal(indexed ? new[] { "Same.msg", "Same_(1).msg" } : new[] { "Same.msg" }, Exported(p));
                 Assert.Equal(indexed, File.ReadAllText(Path.Combine(p.OutputFolder.PredefinedFolder, "Same.msg")) == "old");
@@ -214,7 +214,7 @@ namespace MessageExport.Tests
             ExportProfile p = Host.Profile(x => x.OutputFolder.OutputFolderSelected = OutputFolderSelect.Ask);
             Host.Folder(Host.Mail("Asked"));
             Host.When(f => f.Text == "Browse For Folder", f => Host.Press(f, "Cancel"));
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Empty(Host.Files(picked));
             Host.When(f => f.Text == "Browse For Folder", f =>
             {
@@ -226,7 +226,7 @@ namespace MessageExport.Tests
                 tree.SelectedNode = node.Nodes.Cast<TreeNode>().First(n => n.Text == "Picked");
                 Host.Press(f, "OK");
             });
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Equal(new[] { "Asked.msg" }, Host.Files(picked));
 
             // predefined, with the folders tree: a folder by each field of the wizard's schema
@@ -237,7 +237,7 @@ namespace MessageExport.Tests
                 x.OutputFolder.WizardNamingSchema.ActiveFields = new[] { fields.First(f => f.Name == "FromName"), fields.First(f => f.Name == "Subject") };
             });
             Host.Folder(Host.Mail("Tree"));
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Equal(new[] { Path.Combine("Alice Archer", "Tree", "Tree.msg") }, Exported(p));
         }
 
@@ -248,7 +248,7 @@ namespace MessageExport.Tests
             {
                 ExportProfile p = Host.Profile(x => { x.ExportFormat = format; x.ExportAttachments = ExportAttachmentsMode.AsFiles; });
                 Host.Folder(Host.Mail("With files", "Hello", "a.txt", "b.dat"));
-                Host.Click("cmdAbout");
+                Host.Click("cmdExport");
                 string[] expected = format == ExportFormat.TXT ? new[] { "a.txt", "b.dat", "With files.txt" } : new[] { "With files.msg" };
                 Assert.Equal(expected, Exported(p));
                 if (format == ExportFormat.TXT)
@@ -267,7 +267,7 @@ namespace MessageExport.Tests
         {
             ExportProfile p = Host.Profile(x => x.CompressOutput.CompressMethod = CompressZipMethod.InSeparatedArchive);
             Host.Folder(Host.Mail("Zipped"));
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Equal(new[] { "Zipped.msg.zip" }, Exported(p));
             Assert.Equal(new[] { "Zipped.msg" }, Entries(Path.Combine(p.OutputFolder.PredefinedFolder, "Zipped.msg.zip")));
 
@@ -282,7 +282,7 @@ namespace MessageExport.Tests
                 x.CompressOutput.Password = "secret";
             });
             Host.Folder(Host.Mail("One"));
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Empty(Exported(p));
             Assert.Equal(new[] { "One.msg*" }, Entries(all));
             using (ICSharpCode.SharpZipLib.Zip.ZipFile z = new ICSharpCode.SharpZipLib.Zip.ZipFile(all) { Password = "secret" })
@@ -302,16 +302,16 @@ namespace MessageExport.Tests
             });
             zip(false, false);
             Host.Folder(Host.Mail("Same"));
-            Host.Click("cmdAbout");
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
+            Host.Click("cmdExport");
             Assert.Equal(new[] { "Same.msg", "Same_(1).msg" }, Entries(same));
             zip(true, true);
             Answer asked = Host.MessageBox("No");
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Equal("Export delegator", asked.Form.Text);
             Assert.Equal(new[] { "Same.msg", "Same_(1).msg" }, Entries(same));
             zip(true, false);
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Equal(new[] { "Same.msg" }, Entries(same));
         }
 
@@ -320,15 +320,15 @@ namespace MessageExport.Tests
         {
             ExportProfile p = Host.Profile(x => { x.ExportTarget = ExportTarget.SelectedFolders; x.TurnOnHistory = true; });
             Host.Folder(Host.Mail("Older"), Host.Mail("Newer"));
-            Host.Click("cmdAbout");
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
+            Host.Click("cmdExport");
             Assert.Equal(new[] { "Newer.msg", "Older.msg" }, Exported(p));
 
             // "Clear History" on the profile editor's Common tab (toolbar: edit the active profile), then Cancel
             Answer editor = Host.When<MessageExport.Forms.ProfileForm>(f => { Host.Press(f, "Clear History"); Host.Press(f, "Cancel"); });
-            Host.Click("cmdExport");
-            Assert.NotNull(editor.Form);
             Host.Click("cmdAbout");
+            Assert.NotNull(editor.Form);
+            Host.Click("cmdExport");
             Assert.Equal(new[] { "Newer.msg", "Newer_(1).msg", "Older.msg" }, Exported(p));
         }
 
@@ -338,14 +338,14 @@ namespace MessageExport.Tests
             // removed: at once, or after asking (No keeps it, Yes removes it)
             Host.Profile(x => x.IsOnAfterExportEachRemoveSrcMsg = true);
             MailFolder folder = Host.Folder(Host.Mail("Removed"));
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             Assert.Empty(folder.Messages);
             foreach (string answer in new[] { "No", "Yes" })
             {
                 ExportProfile p = Host.Profile(x => { x.IsOnAfterExportEachRemoveSrcMsg = true; x.IsOnAfterExportEachAsk = true; });
                 folder = Host.Folder(Host.Mail("Asked"));
                 Answer asked = Host.MessageBox(answer);
-                Host.Click("cmdAbout");
+                Host.Click("cmdExport");
                 Assert.Equal("Export result", asked.Form.Text);
                 Assert.Equal(answer == "No" ? 1 : 0, folder.Messages.Count);
                 Assert.Equal(new[] { "Asked.msg" }, Exported(p));
@@ -355,7 +355,7 @@ namespace MessageExport.Tests
             string done = Path.Combine(Host.Root, "command done");
             Host.Profile(x => { x.IsOnAfterExportEach = true; x.OnAfterExportEachShellCommand = "echo exported > \"" + done + "\""; });
             Host.Folder(Host.Mail("Commanded"));
-            Host.Click("cmdAbout");
+            Host.Click("cmdExport");
             for (int i = 0; i < 100 && !(File.Exists(done) && new FileInfo(done).Length > 0); i++)
                 System.Threading.Thread.Sleep(50);
             Assert.Equal("exported", File.ReadAllText(done).Trim());
@@ -377,7 +377,7 @@ namespace MessageExport.Tests
                     Host.Press(first, "Skip");
                     System.Threading.Thread.Sleep(100);
                 });
-                Host.Click("cmdAbout");
+                Host.Click("cmdExport");
                 Assert.Contains("Export message:", progress.Text);
                 Assert.Equal(cancel ? new string[0] : new[] { "Kept.msg" }, Exported(p));
             }

@@ -126,7 +126,7 @@ namespace MessageExport.Tests
             return p;
         }
 
-        /// <summary>Clicks a control of the add-in by its field name in AddinModule (e.g. "cmdAbout").</summary>
+        /// <summary>Clicks a control of the add-in by its field name in AddinModule (e.g. "cmdExport").</summary>
         public static void Click(string name)
         {
             Ui(() => Window.FindItem(name).PerformClick());

@@ -50,7 +50,7 @@ namespace MessageExport.Tests
                 catch (Exception e) { error = e; }
                 Host.Press(f, "Close");
             });
-            Host.Click("ADXCommandBarButton3");
+            Host.Click("ADXCommandBarButton2");
             Assert.NotNull(options.Form);
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
@@ -145,7 +145,7 @@ namespace MessageExport.Tests
                     Host.Press(f, "Close");
                 });
                 Answer expired = Host.When<TrialExpiredDialog>(f => Host.Press(f, "How to buy a license"));
-                Host.Click("cmdAbout");
+                Host.Click("cmdExport");
                 Assert.Contains("The free evaluation period of this software has expired.", expired.Text);
                 Assert.NotNull(options.Form);
                 Assert.Equal(2, refused);
@@ -154,7 +154,7 @@ namespace MessageExport.Tests
 
                 // edit: the dialog closed with its other button, and no editor
                 expired = Host.When<TrialExpiredDialog>(f => Host.Press(f, "MessageExport"));
-                Host.Click("cmdExport");
+                Host.Click("cmdAbout");
                 Assert.NotNull(expired.Form);
                 Assert.Null(editor.Form);
             }

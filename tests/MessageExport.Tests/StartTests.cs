@@ -10,7 +10,7 @@ using Xunit;
 
 namespace MessageExport.Tests
 {
-    /// <summary>The add-in as loaded: start, the profile combo, About, the log file, errors.</summary>
+    /// <summary>The add-in as loaded: start, the profile combo, the website and About, the log file, errors.</summary>
     public class StartTests
     {
         private static ToolStripComboBox Combo()
@@ -71,14 +71,18 @@ namespace MessageExport.Tests
         }
 
         [Fact]
-        public void AboutHandsTheVendorsAddressToTheHostsViewerAndLeavesTheAddinWorking()
+        public void TheWebsiteEntryHandsTheVendorsAddressToTheHostsViewerAndAboutOpensTheOptions()
         {
             bool armed = true;
             Answer crash = Host.When(f => armed && f is CrashLogDialog, f => Host.Press(f, "Close"));
-            Answer viewer = Host.MessageBox("OK"); // Mono's Help: there is no help viewer here, and it says so
-            Host.Click("ADXCommandBarButton2");
-            armed = false;
+            Answer options = Host.When(f => armed && f is MessageExport.Forms.OptionsForm, f => Host.Press(f, "Close"));
+            Answer viewer = Host.When(f => armed && f.GetType().Name == "MessageBoxForm", f => Host.Press(f, "OK")); // Mono's Help: there is no help viewer here, and it says so
+            Host.Click("ADXCommandBarButton3"); // "Visit www.addin-vendor.example"
             Assert.Contains("\"http://www.addin-vendor.example\"", viewer.Text);
+            Assert.Null(options.Form);
+            Host.Click("ADXCommandBarButton2"); // "About"
+            armed = false;
+            Assert.NotNull(options.Form);
             Assert.Null(crash.Form);
             Assert.All(Host.Module.CommandBars, bar => Assert.True(bar.Visible));
         }
@@ -98,7 +102,7 @@ namespace MessageExport.Tests
             {
                 int before = log().Count(l => l.EndsWith(warning));
                 Host.Folder(); // nothing to select: the export only logs a warning
-                Host.Click("cmdAbout");
+                Host.Click("cmdExport");
                 Assert.Equal(before + 1, log().Count(l => l.EndsWith(warning)));
                 Assert.Contains(log(), l => l.EndsWith("INFO  - Leave: Session.Init()"));
             }
@@ -127,7 +131,7 @@ namespace MessageExport.Tests
             });
             try
             {
-                Host.Click("cmdExport");
+                Host.Click("cmdAbout");
                 Assert.Contains("AddinModule error: connect is broken", report.Text);
                 Assert.All(Host.Module.CommandBars, bar => Assert.False(bar.Visible));
                 Assert.True(Host.Ui(() => Host.Window.Bars.All(b => !b.Visible) && Host.Window.MessageList.ContextMenuStrip == null));
