@@ -6,6 +6,7 @@ using System.Xml;
 
 using MessageCenter;
 using MessageCenter.Helpers;
+using MessageExport.Properties;
 
 namespace MessageExport
 {
@@ -170,7 +171,7 @@ namespace MessageExport
             {
                 Context.Instance.Profiles.Clear();
 
-                XmlReader reader = XmlReader.Create(new StringReader(Resources2.GetProfiles()));
+                XmlReader reader = XmlReader.Create(new StringReader(Resources.GetProfiles()));
                 XmlDocument doc = new XmlDocument();
                 reader.Read();
 

@@ -6,7 +6,7 @@ namespace MessageExport.Properties
     using System.Resources;
 
     [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0"), DebuggerNonUserCode]
-    internal class Resources
+    internal partial class Resources
     {
         private static ResourceManager resourceMan;
 

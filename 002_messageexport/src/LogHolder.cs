@@ -1,4 +1,5 @@
 using System.IO;
+using log4net;
 using log4net.Appender;
 using log4net.Core;
 using log4net.Layout;
@@ -6,8 +7,21 @@ using log4net.Repository.Hierarchy;
 using MessageCenter;
 using MessageCenter.Helpers;
 
-internal sealed partial class LogHolder
+internal sealed class LogHolder
 {
+    ILog mLog = LogManager.GetLogger("Log");
+
+    public LogHolder()
+    {
+        j();
+        k();
+    }
+
+    ~LogHolder()
+    {
+        l();
+    }
+
     // log4net: the "Log" logger writes into MessageExport.log in the data folder
     private void j()
     {
