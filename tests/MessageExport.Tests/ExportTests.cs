@@ -155,8 +155,8 @@ namespace MessageExport.Tests
             p = Host.Profile(x =>
             {
                 x.ExportName.ExportNameSelection = ExportNameSelect.NamingSchemaWizard;
-                NSField[] fields = x.ExportName.WizardAdvancedNamingSchema.Fields;
-                x.ExportName.WizardAdvancedNamingSchema.ActiveFields = new[] { fields.First(f => f.Name == "FromName"), fields.First(f => f.ToString() == "Text[-]"), fields.First(f => f.Name == "Subject") };
+                NSField[] fields = x.ExportName.WizardNamingSchema.Fields;
+                x.ExportName.WizardNamingSchema.ActiveFields = new[] { fields.First(f => f.Name == "FromName"), fields.First(f => f.ToString() == "Text[-]"), fields.First(f => f.Name == "Subject") };
             });
             Host.Folder(Host.Mail("Wizard"));
             Host.Click("cmdExport");

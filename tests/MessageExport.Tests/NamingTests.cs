@@ -64,7 +64,7 @@ namespace MessageExport.Tests
             MimeMessage m = Host.Mail("Q1/Q2 report");
             m.To.Clear();
             RDOMail mail = Message(m);
-            WizardNamingSchema wizard = new ExportName().WizardAdvancedNamingSchema;
+            WizardNamingSchema wizard = new ExportName().WizardNamingSchema;
             wizard.ActiveFields = new[] { Field(wizard, "Subject"), new ConstNSField("_"), Field(wizard, "To"), Field(wizard, "FromName") };
 
             Assert.Equal(new[] { "Q1Q2 report", "_", "Alice Archer" }, wizard.GenerateNameFields(mail));
@@ -76,15 +76,15 @@ namespace MessageExport.Tests
             RDOMail mail = Message(Host.Mail("Minutes"));
             ExportName name = new ExportName();
             name.AdvancedNamingSchema.Expression = "%from_name-%from_email";
-            WizardNamingSchema wizard = name.WizardAdvancedNamingSchema;
+            WizardNamingSchema wizard = name.WizardNamingSchema;
             wizard.ActiveFields = new[] { Field(wizard, "FromName"), new ConstNSField(" on "), Field(wizard, "Subject") };
 
             ExportName loaded = RoundTrip(name, new ExportName());
 
             Assert.Equal("%from_name-%from_email", loaded.AdvancedNamingSchema.Expression);
             Assert.Equal("Alice Archer-alice@example.com", loaded.AdvancedNamingSchema.GenerateName(mail));
-            Assert.Equal(new[] { "FromName", "Text[ on ]", "Subject" }, loaded.WizardAdvancedNamingSchema.ActiveFields.Select(f => f.ToString()));
-            Assert.Equal("Alice Archer on Minutes", loaded.WizardAdvancedNamingSchema.GenerateName(mail));
+            Assert.Equal(new[] { "FromName", "Text[ on ]", "Subject" }, loaded.WizardNamingSchema.ActiveFields.Select(f => f.ToString()));
+            Assert.Equal("Alice Archer on Minutes", loaded.WizardNamingSchema.GenerateName(mail));
         }
 
         internal static NSField Field(BaseNamingSchema schema, string name)

@@ -253,7 +253,7 @@ namespace MessageExport.Tests
                 "Subject,FromName,Text[_],Text[_] / 12", "FromName,Subject,Text[_],Text[_] / 12", "FromName,Text[_],Text[_] / 13",
             }, seen);
             Assert.Equal(ExportNameSelect.NamingSchemaWizard, profile.ExportName.ExportNameSelection);
-            Assert.Equal("FromName,Text[_],Text[_]", string.Join(",", profile.ExportName.WizardAdvancedNamingSchema.ActiveFields.Select(x => x.ToString())));
+            Assert.Equal("FromName,Text[_],Text[_]", string.Join(",", profile.ExportName.WizardNamingSchema.ActiveFields.Select(x => x.ToString())));
         }
     }
 }

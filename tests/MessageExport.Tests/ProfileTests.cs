@@ -51,7 +51,7 @@ namespace MessageExport.Tests
             ChangeAll(p);
             p.Name = "Every setting";
             p.ExportName.AdvancedNamingSchema.Expression = "%from_name_%export_date";
-            WizardNamingSchema wizard = p.ExportName.WizardAdvancedNamingSchema;
+            WizardNamingSchema wizard = p.ExportName.WizardNamingSchema;
             wizard.ActiveFields = new[] { NamingTests.Field(wizard, "Subject"), new ConstNSField("-"), NamingTests.Field(wizard, "To") };
             WizardNamingSchema folders = p.OutputFolder.WizardNamingSchema;
             folders.ActiveFields = new[] { NamingTests.Field(folders, "FromName"), new ConstNSField("x") };

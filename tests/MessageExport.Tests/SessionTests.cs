@@ -18,7 +18,7 @@ namespace MessageExport.Tests
         {
             ExportProfile p = new ExportProfile();
             p.ExportName.ExportNameSelection = ExportNameSelect.NamingSchemaWizard;
-            WizardNamingSchema wizard = p.ExportName.WizardAdvancedNamingSchema;
+            WizardNamingSchema wizard = p.ExportName.WizardNamingSchema;
             wizard.ActiveFields = new[] { NamingTests.Field(wizard, "Subject") };
             p.OutputFolder.OutputFolderSelected = OutputFolderSelect.Predefined;
             p.OutputFolder.PredefinedFolder = folder;

@@ -151,23 +151,23 @@ namespace MessageCenter
                 int i = 0;
                 do
                 {
-                    int NextPimpIndex;
+                    int nextPercentIndex;
                     if (this.m_expression[i] == '%')
                     {
                         if (i + 1 < this.m_expression.Length)
-                            NextPimpIndex = this.m_expression.IndexOf('%', i + 1);
+                            nextPercentIndex = this.m_expression.IndexOf('%', i + 1);
                         else
-                            NextPimpIndex = -1;
+                            nextPercentIndex = -1;
                     }
                     else
-                        NextPimpIndex = this.m_expression.IndexOf('%', i);
+                        nextPercentIndex = this.m_expression.IndexOf('%', i);
 
-                    if (-1 == NextPimpIndex)
-                        NextPimpIndex = this.m_expression.Length;
+                    if (-1 == nextPercentIndex)
+                        nextPercentIndex = this.m_expression.Length;
 
-                    masks.Add(this.m_expression.Substring(i, NextPimpIndex - i));
+                    masks.Add(this.m_expression.Substring(i, nextPercentIndex - i));
 
-                    i = NextPimpIndex;
+                    i = nextPercentIndex;
                 }
                 while (i != this.m_expression.Length);
 

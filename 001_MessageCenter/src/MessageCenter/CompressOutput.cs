@@ -12,8 +12,8 @@ namespace MessageCenter
         private ExportNameEmptySelection m_onNameExist = ExportNameEmptySelection.FillPredeffinedWithIndex;
         private bool m_isProtected = false;
         private string m_password;
-        private string m_predeffindeIndexIfExists;
-        private string m_prderefinedFileName;
+        private string m_predefinedIndexIfExists;
+        private string m_predefinedFileName;
 
         public CompressOutput()
         {
@@ -98,26 +98,26 @@ namespace MessageCenter
                 this.m_isProtected = value;
             }
         }
-        public string PredeffindeIndexIfExists
+        public string PredefinedIndexIfExists
         {
             get
             {
-                return this.m_predeffindeIndexIfExists;
+                return this.m_predefinedIndexIfExists;
             }
             set
             {
-                this.m_predeffindeIndexIfExists = value;
+                this.m_predefinedIndexIfExists = value;
             }
         }
         public string PredefinedFileName
         {
             get
             {
-                return this.m_prderefinedFileName;
+                return this.m_predefinedFileName;
             }
             set
             {
-                this.m_prderefinedFileName = value;
+                this.m_predefinedFileName = value;
             }
         }
         protected override XmlStreamer DoCreateElement(string name)
@@ -162,7 +162,7 @@ namespace MessageCenter
                         this.Password = e.InnerText;
                         break;
                     case "PredeffindeIndex":
-                        this.PredeffindeIndexIfExists = e.InnerText;
+                        this.PredefinedIndexIfExists = e.InnerText;
                         break;
                     case "ZipName":
                         this.PredefinedFileName = e.InnerText;
@@ -203,7 +203,7 @@ namespace MessageCenter
             wr.WriteEndElement();
 
             wr.WriteStartElement("PredeffindeIndex");
-            wr.WriteString(this.PredeffindeIndexIfExists);
+            wr.WriteString(this.PredefinedIndexIfExists);
             wr.WriteEndElement();
 
             wr.WriteStartElement("ZipName");

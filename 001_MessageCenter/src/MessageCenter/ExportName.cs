@@ -147,7 +147,7 @@ namespace MessageCenter
                 return this.m_schema;
             }
         }
-        public WizardNamingSchema WizardAdvancedNamingSchema
+        public WizardNamingSchema WizardNamingSchema
         {
             get
             {

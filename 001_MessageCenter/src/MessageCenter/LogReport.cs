@@ -110,8 +110,8 @@ namespace MessageCenter
 
             try
             {
-                Redemption.RDOFolder rdoOurbox = Session.Instance.RDOSession.GetDefaultFolder(Redemption.rdoDefaultFolders.olFolderDrafts);
-                Redemption.RDOMail rdoMail = rdoOurbox.Items.Add("IPM.Note");
+                Redemption.RDOFolder rdoDrafts = Session.Instance.RDOSession.GetDefaultFolder(Redemption.rdoDefaultFolders.olFolderDrafts);
+                Redemption.RDOMail rdoMail = rdoDrafts.Items.Add("IPM.Note");
                 rdoMail.Subject = subject;
                 rdoMail.To = address;
                 rdoMail.Body = this.ToString();

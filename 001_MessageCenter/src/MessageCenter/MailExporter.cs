@@ -28,16 +28,16 @@ namespace MessageCenter
 		{
 			using (Log log = new Log("string GenerateFileName()"))
 			{
-				string text = string.Empty;
+				string name = string.Empty;
 				if (this.m_Profile.ExportName.ExportNameSelection == ExportNameSelect.AdvancedNameSchema)
 				{
-					text = this.m_Profile.ExportName.AdvancedNamingSchema.GenerateName(this.m_Mail);
+					name = this.m_Profile.ExportName.AdvancedNamingSchema.GenerateName(this.m_Mail);
 				}
 				else if (ExportNameSelect.NamingSchemaWizard == this.m_Profile.ExportName.ExportNameSelection)
 				{
-					text = this.m_Profile.ExportName.WizardAdvancedNamingSchema.GenerateName(this.m_Mail);
+					name = this.m_Profile.ExportName.WizardNamingSchema.GenerateName(this.m_Mail);
 				}
-				if (string.IsNullOrEmpty(text))
+				if (string.IsNullOrEmpty(name))
 				{
 					if (this.m_Profile.ExportName.ExportNameEmptySelection == ExportNameEmptySelection.AskName)
 					{
@@ -52,7 +52,7 @@ namespace MessageCenter
 						}
 						if (DialogResult.OK == getFileNameDialog.ShowDialog())
 						{
-							text = getFileNameDialog.FileName;
+							name = getFileNameDialog.FileName;
 						}
 						else
 						{
@@ -65,15 +65,15 @@ namespace MessageCenter
 					}
 					else
 					{
-						text = this.m_Profile.ExportName.ForEmptyDefinedIndex;
+						name = this.m_Profile.ExportName.ForEmptyDefinedIndex;
 					}
-					if (text == string.Empty)
+					if (name == string.Empty)
 					{
-						text = "Message";
+						name = "Message";
 					}
 				}
-				log.Info("Export file name: " + text);
-				return text;
+				log.Info("Export file name: " + name);
+				return name;
 			}
 		}
 
@@ -139,33 +139,31 @@ namespace MessageCenter
 				log.Info("Export Message with MID = " + mid);
 				this.m_Mail = Session.Instance.RDOSession.GetMessageFromID(mid, Type.Missing, 16);
 				this.m_ExportedObjectName = this.GenerateFileName();
-				char[] invalidFileNameChars = Path.GetInvalidFileNameChars();
-				string text = new string(invalidFileNameChars);
-				text += '#';
-				this.m_ExportedObjectName = ExportProfileHelper.ValidateName(this.m_ExportedObjectName, text.ToCharArray(), new char?('_'));
+				string invalidChars = new string(Path.GetInvalidFileNameChars()) + '#';
+				this.m_ExportedObjectName = ExportProfileHelper.ValidateName(this.m_ExportedObjectName, invalidChars.ToCharArray(), '_');
 				try
 				{
-					List<string> list = new List<string>();
-					list.AddRange(outputfolders);
-					list.AddRange(this.GenerateFolders());
+					List<string> folders = new List<string>();
+					folders.AddRange(outputfolders);
+					folders.AddRange(this.GenerateFolders());
 					if (this.m_Profile.CompressOutput.CompressMethod == CompressZipMethod.DoNotCompress)
 					{
-						this.m_OutputFolderName = this.ValidateOutputFolder(list.ToArray());
+						this.m_OutputFolderName = this.ValidateOutputFolder(folders.ToArray());
 						this.m_OutputTempFolder = this.m_OutputFolderName;
 					}
 					else if (CompressZipMethod.InSeparatedArchive == this.m_Profile.CompressOutput.CompressMethod)
 					{
-						this.m_OutputFolderName = this.ValidateOutputFolder(list.ToArray());
+						this.m_OutputFolderName = this.ValidateOutputFolder(folders.ToArray());
 						this.m_OutputTempFolder = Folders.GetTemp();
 						Directory.CreateDirectory(this.m_OutputTempFolder);
 						this.m_CompressOutputFolder = this.m_OutputTempFolder;
 					}
 					else
 					{
-						this.m_OutputFolderName = list[0];
-						list[0] = Folders.GetTemp();
-						this.m_OutputTempFolder = this.ValidateOutputFolder(list.ToArray());
-						this.m_CompressOutputFolder = list[0];
+						this.m_OutputFolderName = folders[0];
+						folders[0] = Folders.GetTemp();
+						this.m_OutputTempFolder = this.ValidateOutputFolder(folders.ToArray());
+						this.m_CompressOutputFolder = folders[0];
 					}
 					this.DoExportMessage(mid);
 					this.ExportAttachments();
@@ -185,88 +183,88 @@ namespace MessageCenter
 		{
 			using (new Log("void DoExportMessage(string mid)"))
 			{
-				string text = Path.Combine(this.m_OutputFolderName, this.m_ExportedObjectName);
+				string fileName = Path.Combine(this.m_OutputFolderName, this.m_ExportedObjectName);
 				this.m_ExportHtmlImagesData = new List<string>();
 				ActionForExistedFiles actionForExistingFiles = this.m_Profile.ActionForExistingFiles;
 				if (this.m_Profile.ExportFormat == ExportFormat.DoNotExportBody)
 				{
 					return;
 				}
-				string text2;
+				string tempFileName;
 				if (ExportFormat.MSG == this.m_Profile.ExportFormat)
 				{
-					text += ".msg";
-					text = ExportProfileHelper.GetFileName(text, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
-					text2 = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(text));
-					this.SaveAsFile(text2, rdoSaveAsType.olMSG);
+					fileName += ".msg";
+					fileName = ExportProfileHelper.GetFileName(fileName, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
+					tempFileName = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(fileName));
+					this.SaveAsFile(tempFileName, rdoSaveAsType.olMSG);
 				}
 				else if (ExportFormat.EML == this.m_Profile.ExportFormat)
 				{
-					text += ".eml";
-					text = ExportProfileHelper.GetFileName(text, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
-					text2 = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(text));
-					this.SaveAsFile(text2, rdoSaveAsType.olRFC822);
+					fileName += ".eml";
+					fileName = ExportProfileHelper.GetFileName(fileName, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
+					tempFileName = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(fileName));
+					this.SaveAsFile(tempFileName, rdoSaveAsType.olRFC822);
 				}
 				else if (ExportFormat.MHT == this.m_Profile.ExportFormat)
 				{
-					text += ".mht";
-					text = text.Replace('!', '_');
-					text = ExportProfileHelper.GetFileName(text, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
-					text2 = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(text));
-					this.SaveAsFile(text2, rdoSaveAsType.olRFC822);
+					fileName += ".mht";
+					fileName = fileName.Replace('!', '_');
+					fileName = ExportProfileHelper.GetFileName(fileName, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
+					tempFileName = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(fileName));
+					this.SaveAsFile(tempFileName, rdoSaveAsType.olRFC822);
 				}
 				else if (ExportFormat.HTML == this.m_Profile.ExportFormat)
 				{
-					text += ".htm";
-					text = ExportProfileHelper.GetFileName(text, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
-					text2 = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(text));
+					fileName += ".htm";
+					fileName = ExportProfileHelper.GetFileName(fileName, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
+					tempFileName = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(fileName));
 					if (MailExporter.DoExportToHTML != null)
 					{
-						if (this.m_Mail.BodyFormat == 2)
+						if (this.m_Mail.BodyFormat == (int)ManagedOffice.OlBodyFormat.olFormatHTML)
 						{
-							MailExporter.DoExportToHTML(mid, text2);
+							MailExporter.DoExportToHTML(mid, tempFileName);
 						}
 						else
 						{
-							this.SaveAsFile(text2, rdoSaveAsType.olHTML);
-							this.m_ExportHtmlImagesData.AddRange(ExportProfileHelper.ReplaceImgSrc(text2, this.m_Mail.Attachments));
+							this.SaveAsFile(tempFileName, rdoSaveAsType.olHTML);
+							this.m_ExportHtmlImagesData.AddRange(ExportProfileHelper.ReplaceImgSrc(tempFileName, this.m_Mail.Attachments));
 						}
 					}
 				}
 				else if (ExportFormat.TXT == this.m_Profile.ExportFormat)
 				{
-					text += ".txt";
-					text = ExportProfileHelper.GetFileName(text, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
-					text2 = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(text));
-					this.SaveAsFile(text2, rdoSaveAsType.olTXT);
+					fileName += ".txt";
+					fileName = ExportProfileHelper.GetFileName(fileName, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
+					tempFileName = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(fileName));
+					this.SaveAsFile(tempFileName, rdoSaveAsType.olTXT);
 				}
 				else if (ExportFormat.PDF == this.m_Profile.ExportFormat)
 				{
-					text += ".pdf";
-					text = ExportProfileHelper.GetFileName(text, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
-					text2 = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(text));
-					this.CreatePDFDocument(mid, text2);
+					fileName += ".pdf";
+					fileName = ExportProfileHelper.GetFileName(fileName, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
+					tempFileName = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(fileName));
+					this.CreatePDFDocument(mid, tempFileName);
 				}
 				else if (ExportFormat.JPG == this.m_Profile.ExportFormat)
 				{
-					text += ".jpg";
-					text = ExportProfileHelper.GetFileName(text, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
-					text2 = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(text));
-					this.CreateJPGDocument(mid, text2);
+					fileName += ".jpg";
+					fileName = ExportProfileHelper.GetFileName(fileName, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
+					tempFileName = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(fileName));
+					this.CreateJPGDocument(mid, tempFileName);
 				}
 				else if (ExportFormat.GIF == this.m_Profile.ExportFormat)
 				{
-					text += ".gif";
-					text = ExportProfileHelper.GetFileName(text, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
-					text2 = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(text));
-					this.CreateJPGDocument(mid, text2);
+					fileName += ".gif";
+					fileName = ExportProfileHelper.GetFileName(fileName, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
+					tempFileName = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(fileName));
+					this.CreateJPGDocument(mid, tempFileName);
 				}
 				else if (ExportFormat.TIFF == this.m_Profile.ExportFormat)
 				{
-					text += ".tif";
-					text = ExportProfileHelper.GetFileName(text, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
-					text2 = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(text));
-					this.CreateJPGDocument(mid, text2);
+					fileName += ".tif";
+					fileName = ExportProfileHelper.GetFileName(fileName, actionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
+					tempFileName = Path.Combine(this.m_OutputTempFolder, Path.GetFileName(fileName));
+					this.CreateJPGDocument(mid, tempFileName);
 				}
 				else
 				{
@@ -275,24 +273,24 @@ namespace MessageCenter
 						throw new ArgumentException("[ERROR] CTraceScan::DoExportMessage\t\tExport format not specified");
 					}
 					this.m_Mail.PrintOut(null);
-					text2 = string.Empty;
+					tempFileName = string.Empty;
 				}
-				this.m_ExportedObjectName = Path.GetFileName(text2);
-				this.m_ExportHtmlImagesData.Add(text2);
+				this.m_ExportedObjectName = Path.GetFileName(tempFileName);
+				this.m_ExportHtmlImagesData.Add(tempFileName);
 			}
 		}
 
-		private void SaveAsFile(string text, rdoSaveAsType saveastype)
+		private void SaveAsFile(string fileName, rdoSaveAsType saveastype)
 		{
 			while (true)
 			{
 				try
 				{
-					this.m_Mail.SaveAs(text, (object)saveastype);
+					this.m_Mail.SaveAs(fileName, saveastype);
 				}
 				catch (Exception ex)
 				{
-					this.ProcedureForErrorExportExcaption(this.m_Mail, ex);
+					this.ProcedureForErrorExportException(this.m_Mail, ex);
 					continue;
 				}
 				break;
@@ -301,108 +299,107 @@ namespace MessageCenter
 
 		private void CreatePDFDocument(string mid, string pdffilename)
 		{
-			string text = Path.Combine(Folders.GetTemp(), Path.GetFileNameWithoutExtension(pdffilename) + ".htm");
-			text = text.Replace('\u0491', '_');
-			text = text.Replace('і', '_');
-			text = text.Replace('é', 'e');
-			Directory.CreateDirectory(Path.GetDirectoryName(text));
+			string htmlFile = Path.Combine(Folders.GetTemp(), Path.GetFileNameWithoutExtension(pdffilename) + ".htm");
+			htmlFile = htmlFile.Replace('ґ', '_');
+			htmlFile = htmlFile.Replace('і', '_');
+			htmlFile = htmlFile.Replace('é', 'e');
+			Directory.CreateDirectory(Path.GetDirectoryName(htmlFile));
 			if (MailExporter.DoExportToHTML != null)
 			{
-				if (this.m_Mail.BodyFormat == 2)
+				if (this.m_Mail.BodyFormat == (int)ManagedOffice.OlBodyFormat.olFormatHTML)
 				{
-					MailExporter.DoExportToHTML(mid, text);
+					MailExporter.DoExportToHTML(mid, htmlFile);
 				}
 				else
 				{
-					this.SaveAsFile(text, rdoSaveAsType.olHTML);
-					this.m_ExportHtmlImagesData.AddRange(ExportProfileHelper.ReplaceImgSrc(text, this.m_Mail.Attachments));
+					this.SaveAsFile(htmlFile, rdoSaveAsType.olHTML);
+					this.m_ExportHtmlImagesData.AddRange(ExportProfileHelper.ReplaceImgSrc(htmlFile, this.m_Mail.Attachments));
 				}
 			}
-			PDFDocument3Class pdfdocument3Class = new PDFDocument3Class();
-			pdfdocument3Class.StartEngine("YOUR_LICENSE_NAME", "YOUR_PDF_LICENSE_KEY");
-			pdfdocument3Class.FileName = pdffilename;
-			pdfdocument3Class.DocumentInfo_CreationDate = DateTime.Now;
+			PDFDocument3Class pdfDocument = new PDFDocument3Class();
+			pdfDocument.StartEngine("YOUR_LICENSE_NAME", "YOUR_PDF_LICENSE_KEY");
+			pdfDocument.FileName = pdffilename;
+			pdfDocument.DocumentInfo_CreationDate = DateTime.Now;
 			if (this.m_Mail.Subject == null)
 			{
-				pdfdocument3Class.DocumentInfo_Title = "Message";
+				pdfDocument.DocumentInfo_Title = "Message";
 			}
 			else
 			{
-				pdfdocument3Class.DocumentInfo_Title = this.m_Mail.Subject;
+				pdfDocument.DocumentInfo_Title = this.m_Mail.Subject;
 			}
-			pdfdocument3Class.AutoLaunch = false;
-			pdfdocument3Class.Compression = TxCompressionType.ctDocument;
-			pdfdocument3Class.BeginDoc();
-			HTML2PDF2Class html2PDF2Class = new HTML2PDF2Class();
-			html2PDF2Class.StartHTMLEngine("YOUR_LICENSE_NAME", "YOUR_HTML2PDF_LICENSE_KEY");
-			html2PDF2Class.ConnectToPDFLibrary(pdfdocument3Class);
-			string directoryName = Path.GetDirectoryName(text);
-			html2PDF2Class.BaseURL = directoryName;
-			html2PDF2Class.AutoAdjustContentWidth = true;
-			html2PDF2Class.AutoAdjustPageWidth = true;
-			html2PDF2Class.LoadHTMLFile(text);
-			html2PDF2Class.ConvertAll();
-			html2PDF2Class.DisconnectFromPDFLibrary();
-			html2PDF2Class = null;
-			pdfdocument3Class.EndDoc();
-			pdfdocument3Class = null;
+			pdfDocument.AutoLaunch = false;
+			pdfDocument.Compression = TxCompressionType.ctDocument;
+			pdfDocument.BeginDoc();
+			HTML2PDF2Class html2Pdf = new HTML2PDF2Class();
+			html2Pdf.StartHTMLEngine("YOUR_LICENSE_NAME", "YOUR_HTML2PDF_LICENSE_KEY");
+			html2Pdf.ConnectToPDFLibrary(pdfDocument);
+			html2Pdf.BaseURL = Path.GetDirectoryName(htmlFile);
+			html2Pdf.AutoAdjustContentWidth = true;
+			html2Pdf.AutoAdjustPageWidth = true;
+			html2Pdf.LoadHTMLFile(htmlFile);
+			html2Pdf.ConvertAll();
+			html2Pdf.DisconnectFromPDFLibrary();
+			html2Pdf = null;
+			pdfDocument.EndDoc();
+			pdfDocument = null;
 		}
 
 		private void CreateJPGDocument(string mid, string jpgfilename)
 		{
-			string text = Path.Combine(Folders.GetTemp(), Path.GetFileNameWithoutExtension(jpgfilename) + ".htm");
-			text = text.Replace('\u0491', '_');
-			text = text.Replace('і', '_');
-			text = text.Replace('é', 'e');
-			Directory.CreateDirectory(Path.GetDirectoryName(text));
+			string htmlFile = Path.Combine(Folders.GetTemp(), Path.GetFileNameWithoutExtension(jpgfilename) + ".htm");
+			htmlFile = htmlFile.Replace('ґ', '_');
+			htmlFile = htmlFile.Replace('і', '_');
+			htmlFile = htmlFile.Replace('é', 'e');
+			Directory.CreateDirectory(Path.GetDirectoryName(htmlFile));
 			if (MailExporter.DoExportToHTML != null)
 			{
-				if (this.m_Mail.BodyFormat == 2)
+				if (this.m_Mail.BodyFormat == (int)ManagedOffice.OlBodyFormat.olFormatHTML)
 				{
-					MailExporter.DoExportToHTML(mid, text);
+					MailExporter.DoExportToHTML(mid, htmlFile);
 				}
 				else
 				{
-					this.SaveAsFile(text, rdoSaveAsType.olHTML);
-					this.m_ExportHtmlImagesData.AddRange(ExportProfileHelper.ReplaceImgSrc(text, this.m_Mail.Attachments));
+					this.SaveAsFile(htmlFile, rdoSaveAsType.olHTML);
+					this.m_ExportHtmlImagesData.AddRange(ExportProfileHelper.ReplaceImgSrc(htmlFile, this.m_Mail.Attachments));
 				}
 			}
-			HTMLConverterClass htmlconverterClass = new HTMLConverterClass();
-			htmlconverterClass.Convert(new Uri(text).ToString(), jpgfilename, 1);
-			Folders.Delete(Path.GetDirectoryName(text), true);
+			HTMLConverterClass converter = new HTMLConverterClass();
+			converter.Convert(new Uri(htmlFile).ToString(), jpgfilename, 1);
+			Folders.Delete(Path.GetDirectoryName(htmlFile), true);
 		}
 
-		private List<string> ExportAttachmentsAsFile(string attachemntsTemporaryFolder, bool saveEmbedded)
+		private List<string> ExportAttachmentsAsFile(string attachmentsTemporaryFolder, bool saveEmbedded)
 		{
 			List<string> result;
-			using (new Log("List<string> ExportAttachmentsAsFile(string attachemntsTemporaryFolder, bool saveEmbedded)"))
+			using (new Log("List<string> ExportAttachmentsAsFile(string attachmentsTemporaryFolder, bool saveEmbedded)"))
 			{
 				List<string> list = new List<string>();
 				for (int i = this.m_Mail.Attachments.Count; i > 0; i--)
 				{
-					Redemption.RDOAttachment rdoattachment = this.m_Mail.Attachments.Item(i);
-					if (!saveEmbedded || !ExportProfileHelper.IsEmbeded(rdoattachment))
+					RDOAttachment attachment = this.m_Mail.Attachments.Item(i);
+					if (!saveEmbedded || !ExportProfileHelper.IsEmbeded(attachment))
 					{
-						if (rdoAttachmentType.olByValue == rdoattachment.Type)
+						if (rdoAttachmentType.olByValue == attachment.Type)
 						{
-							string path = Path.Combine(attachemntsTemporaryFolder, rdoattachment.FileName);
-							string path2 = Path.Combine(this.m_OutputFolderName, rdoattachment.FileName);
-							path2 = ExportProfileHelper.GetFileName(path2, this.m_Profile.ActionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
-							path = Path.Combine(attachemntsTemporaryFolder, Path.GetFileName(path2));
+							string tempPath = Path.Combine(attachmentsTemporaryFolder, attachment.FileName);
+							string outputPath = Path.Combine(this.m_OutputFolderName, attachment.FileName);
+							outputPath = ExportProfileHelper.GetFileName(outputPath, this.m_Profile.ActionForExistingFiles, this.m_Profile.CompressOutput.CompressMethod);
+							tempPath = Path.Combine(attachmentsTemporaryFolder, Path.GetFileName(outputPath));
 							while (true)
 							{
 								try
 								{
-									rdoattachment.SaveAsFile(path);
+									attachment.SaveAsFile(tempPath);
 									break;
 								}
 								catch (Exception ex)
 								{
-									this.ProcedureForErrorExportExcaption(this.m_Mail, ex);
+									this.ProcedureForErrorExportException(this.m_Mail, ex);
 									continue;
 								}
 							}
-							list.Add(path);
+							list.Add(tempPath);
 						}
 					}
 				}
@@ -421,8 +418,7 @@ namespace MessageCenter
 					this.m_AttachmentFileNames = null;
 					return;
 				}
-				ExportAttachmentsMode exportAttachments = this.m_Profile.ExportAttachments;
-				if (exportAttachments == ExportAttachmentsMode.AsFiles)
+				if (this.m_Profile.ExportAttachments == ExportAttachmentsMode.AsFiles)
 				{
 					list = this.ExportAttachmentsAsFile(this.m_OutputTempFolder, !ExportProfileHelper.CanStoreAttachmentsInFormat(this.m_Profile.ExportFormat));
 				}
@@ -513,13 +509,13 @@ namespace MessageCenter
 			Console.WriteLine(value);
 		}
 
-		private void AddHtmlMetaTagContentType(string fileName, string charset)
+		private void ReplaceImagesFolderName(string fileName, string newName)
 		{
 			StreamReader streamReader = new StreamReader(fileName, Encoding.Default);
 			string value = streamReader.ReadToEnd();
 			streamReader.Close();
 			StreamWriter streamWriter = new StreamWriter(fileName, false, Encoding.Default);
-			streamWriter.Write(value.Replace(Path.GetFileNameWithoutExtension(fileName) + "_files", charset + "_files"));
+			streamWriter.Write(value.Replace(Path.GetFileNameWithoutExtension(fileName) + "_files", newName + "_files"));
 			streamWriter.Close();
 		}
 
@@ -540,19 +536,19 @@ namespace MessageCenter
 						{
 							if (this.m_Profile.ExportFormat == ExportFormat.HTML)
 							{
-								string destFileName = Path.Combine(this.m_OutputTempFolder, Path.GetFileNameWithoutExtension(this.m_ExportedObjectName)) + "_files";
-								string destFileName2 = Path.Combine(this.m_OutputTempFolder, Path.GetFileNameWithoutExtension(fileName)) + "_files";
-								if (Directory.Exists(destFileName))
+								string imagesFolder = Path.Combine(this.m_OutputTempFolder, Path.GetFileNameWithoutExtension(this.m_ExportedObjectName)) + "_files";
+								string newImagesFolder = Path.Combine(this.m_OutputTempFolder, Path.GetFileNameWithoutExtension(fileName)) + "_files";
+								if (Directory.Exists(imagesFolder))
 								{
-									Directory.Move(destFileName, destFileName2);
+									Directory.Move(imagesFolder, newImagesFolder);
 								}
-								this.AddHtmlMetaTagContentType(Path.Combine(this.m_OutputTempFolder, this.m_ExportedObjectName), Path.GetFileNameWithoutExtension(fileName));
+								this.ReplaceImagesFolderName(Path.Combine(this.m_OutputTempFolder, this.m_ExportedObjectName), Path.GetFileNameWithoutExtension(fileName));
 							}
 							if (this.m_AttachmentFileNames != null)
 							{
-								foreach (string text in this.m_AttachmentFileNames)
+								foreach (string attachmentFile in this.m_AttachmentFileNames)
 								{
-									File.Move(text, Path.Combine(Path.GetDirectoryName(text), this.ValidateFileName(archivename, Path.GetFileName(text), this.m_Profile.ActionForExistingFiles)));
+									File.Move(attachmentFile, Path.Combine(Path.GetDirectoryName(attachmentFile), this.ValidateFileName(archivename, Path.GetFileName(attachmentFile), this.m_Profile.ActionForExistingFiles)));
 								}
 							}
 							File.Move(Path.Combine(this.m_OutputTempFolder, this.m_ExportedObjectName), Path.Combine(this.m_OutputTempFolder, fileName));
@@ -567,7 +563,7 @@ namespace MessageCenter
 				}
 				catch (Exception ex)
 				{
-					this.ProcedureForErrorExportExcaption(this.m_Mail, ex);
+					this.ProcedureForErrorExportException(this.m_Mail, ex);
 					continue;
 				}
 				break;
@@ -576,70 +572,68 @@ namespace MessageCenter
 
 		private string ValidateFileName(string archivefile, string path, ActionForExistedFiles actionForExistingFiles)
 		{
-			string text = path;
-			string text2;
+			string name = path;
+			string folderInArchive;
 			if (this.m_Profile.CompressOutput.CompressMethod == CompressZipMethod.InSeparatedArchive)
 			{
-				text2 = string.Empty;
+				folderInArchive = string.Empty;
 			}
 			else if (this.m_CompressOutputFolder != this.m_OutputTempFolder)
 			{
-				text2 = this.m_OutputTempFolder.Substring(this.m_CompressOutputFolder.Length + 1);
+				folderInArchive = this.m_OutputTempFolder.Substring(this.m_CompressOutputFolder.Length + 1);
 			}
 			else
 			{
-				text2 = string.Empty;
+				folderInArchive = string.Empty;
 			}
 			if (File.Exists(archivefile))
 			{
 				ZipArchive zipArchive = ZipArchive.Assign(archivefile, false);
-				if (zipArchive.FileExists(Path.Combine(text2, path)))
+				if (zipArchive.FileExists(Path.Combine(folderInArchive, path)))
 				{
 					if (ActionForExistedFiles.Ask == actionForExistingFiles)
 					{
 						DialogResult dialogResult = XtraMessageBox.Show("File " + path + " already exists in this archive: " + Path.GetFileName(archivefile) + "\r\nDo you want to overwrite this file?\r\nNo to create new file with different name", "Export delegator", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 						if (DialogResult.Yes == dialogResult)
 						{
-							text = path;
+							name = path;
 						}
 						else if (DialogResult.No == dialogResult)
 						{
-							string text3 = path;
-							int num = 1;
+							int index = 1;
 							while (true)
 							{
-								string text4 = Path.GetFileNameWithoutExtension(text3) + "_(" + num.ToString("0)") + Path.GetExtension(text3);
-								if (!zipArchive.FileExists(Path.Combine(text2, text4)))
+								string candidate = Path.GetFileNameWithoutExtension(path) + "_(" + index.ToString("0)") + Path.GetExtension(path);
+								if (!zipArchive.FileExists(Path.Combine(folderInArchive, candidate)))
 								{
-									text = text4;
+									name = candidate;
 									break;
 								}
-								num++;
+								index++;
 							}
 						}
 					}
 					if (ActionForExistedFiles.Rewrite == actionForExistingFiles)
 					{
-						text = path;
+						name = path;
 					}
 					else if (ActionForExistedFiles.AppendWithUniqueIndex == actionForExistingFiles)
 					{
-						string text5 = path;
-						int num2 = 1;
+						int index = 1;
 						while (true)
 						{
-							string text6 = Path.GetFileNameWithoutExtension(text5) + "_(" + num2.ToString("0)") + Path.GetExtension(text5);
-							if (!zipArchive.FileExists(Path.Combine(text2, text6)))
+							string candidate = Path.GetFileNameWithoutExtension(path) + "_(" + index.ToString("0)") + Path.GetExtension(path);
+							if (!zipArchive.FileExists(Path.Combine(folderInArchive, candidate)))
 							{
-								text = text6;
+								name = candidate;
 								break;
 							}
-							num2++;
+							index++;
 						}
 					}
 				}
 			}
-			return text;
+			return name;
 		}
 
 		private void RemoveInSeparatedArchive(string path)
@@ -696,22 +690,22 @@ namespace MessageCenter
 				try
 				{
 					RDOFolder defaultFolder = Session.Instance.RDOSession.GetDefaultFolder(rdoDefaultFolders.olFolderInbox);
-					string[] array;
+					string[] outputFolders;
 					if (this.m_Profile.ExportFormat != ExportFormat.ToPrinter)
 					{
-						array = this.GenerateOutputFolders();
+						outputFolders = this.GenerateOutputFolders();
 					}
 					else
 					{
-						array = new string[1];
-						array[0] = Folders.GetTemp();
+						outputFolders = new string[1];
+						outputFolders[0] = Folders.GetTemp();
 					}
 					this.m_ProcessAllInOneArchive = true;
 					List<string> exported = new List<string>();
 					for (int i = 0; i < mids.Length; i++)
 					{
-						string text = mids[i];
-						if (this.m_Profile.TurnOnHistory && this.m_History.IsExisted(text))
+						string mid = mids[i];
+						if (this.m_Profile.TurnOnHistory && this.m_History.IsExisted(mid))
 						{
 							if (!Session.Instance.UpdateProgress(i + 1, mids.Length, "Export message: ", string.Empty))
 							{
@@ -725,11 +719,11 @@ namespace MessageCenter
 							retry = false;
 							try
 							{
-								this.ExportMessage(array, text);
-								exported.Add(text);
+								this.ExportMessage(outputFolders, mid);
+								exported.Add(mid);
 								if (this.m_Profile.TurnOnHistory)
 								{
-									this.m_History.Add(text);
+									this.m_History.Add(mid);
 								}
 								this.PerformAfterExportEach();
 								if (!LogicProtect.License.Helper.IsActivated())
@@ -744,7 +738,7 @@ namespace MessageCenter
 							{
 								try
 								{
-									this.ProcedureForErrorExportExcaption("[ERROR] CTraceScan::ExportMailMessages\t\tMail Message can't be exported", ex);
+									this.ProcedureForErrorExportException("[ERROR] CTraceScan::ExportMailMessages\t\tMail Message can't be exported", ex);
 									retry = true;
 								}
 								catch (CancelExportMessageException)
@@ -766,7 +760,7 @@ namespace MessageCenter
 				}
 				catch (IOException ex2)
 				{
-					this.ProcedureForErrorExportExcaption("[ERROR] CTraceScan::ExportMailMessages\t\tMail Message can't be exported", ex2);
+					this.ProcedureForErrorExportException("[ERROR] CTraceScan::ExportMailMessages\t\tMail Message can't be exported", ex2);
 				}
 				catch (CancelExportMessageException)
 				{
@@ -783,45 +777,44 @@ namespace MessageCenter
 			string result;
 			using (new Log("string ValidateOutputFolder(string[] foldernames)"))
 			{
-				string text = string.Empty;
+				string folder = string.Empty;
 				while (true)
 				{
 					try
 					{
-						foreach (string text2 in foldernames)
+						foreach (string name in foldernames)
 						{
-							if (!string.IsNullOrEmpty(text2))
+							if (!string.IsNullOrEmpty(name))
 							{
-								text = Path.Combine(text, text2);
+								folder = Path.Combine(folder, name);
 							}
 						}
-						string text3 = new string(Path.GetInvalidPathChars());
-						text = ExportProfileHelper.ValidateName(text, text3.ToCharArray(), new char?('_'));
-						if (!Path.IsPathRooted(text))
+						folder = ExportProfileHelper.ValidateName(folder, Path.GetInvalidPathChars(), '_');
+						if (!Path.IsPathRooted(folder))
 						{
-							text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), text);
+							folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), folder);
 						}
-						if (!Directory.Exists(text))
+						if (!Directory.Exists(folder))
 						{
-							Directory.CreateDirectory(text);
+							Directory.CreateDirectory(folder);
 						}
 						break;
 					}
 					catch (IOException ex)
 					{
-						this.ProcedureForErrorExportExcaption("[ERROR] CTraceScan::ValidateOutputFolder\t\tOutput folder structure can't be generated", ex);
+						this.ProcedureForErrorExportException("[ERROR] CTraceScan::ValidateOutputFolder\t\tOutput folder structure can't be generated", ex);
 					}
 					catch (ArgumentException ex2)
 					{
-						this.ProcedureForErrorExportExcaption("[ERROR] CTraceScan::ValidateOutputFolder\t\tOutput folder structure can't be generated", ex2);
+						this.ProcedureForErrorExportException("[ERROR] CTraceScan::ValidateOutputFolder\t\tOutput folder structure can't be generated", ex2);
 					}
 				}
-				result = text;
+				result = folder;
 			}
 			return result;
 		}
 
-		private void ProcedureForErrorExportExcaption(Redemption.RDOMail msg, Exception e)
+		private void ProcedureForErrorExportException(Redemption.RDOMail msg, Exception e)
 		{
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append("Message wasn't exported");
@@ -830,10 +823,10 @@ namespace MessageCenter
 			stringBuilder.Append("From: " + msg.SenderEmailAddress);
 			stringBuilder.Append(Environment.NewLine);
 			stringBuilder.Append("Subject: " + msg.Subject);
-			this.ProcedureForErrorExportExcaption(stringBuilder.ToString(), e);
+			this.ProcedureForErrorExportException(stringBuilder.ToString(), e);
 		}
 
-		private void ProcedureForErrorExportExcaption(string exportErrorText, Exception e)
+		private void ProcedureForErrorExportException(string exportErrorText, Exception e)
 		{
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append(exportErrorText);

@@ -179,7 +179,7 @@ namespace MessageCenter
 
         public string[] OLFolders()
         {
-            RDOFolder olmails = (RDOFolder)RDOSession.GetDefaultFolder(rdoDefaultFolders.olFolderInbox);
+            RDOFolder olmails = RDOSession.GetDefaultFolder(rdoDefaultFolders.olFolderInbox);
             List<string> list = new List<string>();
 
             return list.ToArray();
@@ -255,10 +255,10 @@ namespace MessageCenter
 
             if (bret)
             {
-                bool cancel;
+                bool sendReport;
 
-                CrashLogDialog.Show(out cancel);
-                if (cancel)
+                CrashLogDialog.Show(out sendReport);
+                if (sendReport)
                 {
                     this.LogReport.SendByEmail("MessageCenter crash report", "Some description");
                 }

@@ -11,7 +11,7 @@ namespace MessageCenter
 
 		private ZipArchive()
 		{
-			using (Log pg = new Log("")) {
+			using (Log log = new Log("")) {
 				xceedZip = new XceedZipClass();
 				xceedZip.License("<XCEED-ZIP-LICENSE-KEY>");
 				xceedZip.PreservePaths = true;
@@ -93,7 +93,7 @@ namespace MessageCenter
 		/// <returns></returns>
 		public static ZipArchive Assign(string file, bool do_overwrite)
 		{
-			using (Log pg = new Log("Assign")) {
+			using (Log log = new Log("Assign")) {
 				ZipArchive zip = new ZipArchive();
 
 				if (File.Exists(file)) {
@@ -102,7 +102,7 @@ namespace MessageCenter
 							File.Delete(file);
 						}
 						catch (IOException ex) {
-							pg.Warning(ex.ToString());
+							log.Warning(ex.ToString());
 						}
 					}
 				}
@@ -123,7 +123,7 @@ namespace MessageCenter
 		/// <returns></returns>
 		public bool Extract(string src, string dest_folder, bool recursive)
 		{
-			using (Log pg = new Log("Extract")) {
+			using (Log log = new Log("Extract")) {
 				xceedZip.FilesToProcess = src;
 				xceedZip.UnzipToFolder = dest_folder;
 				xceedZip.ProcessSubfolders = recursive;
@@ -131,7 +131,7 @@ namespace MessageCenter
 				xcdError rc = xceedZip.Unzip();
 
 				if (rc != xcdError.xerSuccess) {
-					pg.Warning(rc.ToString());
+					log.Warning(rc.ToString());
 					return false;
 				}
 			}
@@ -152,12 +152,10 @@ namespace MessageCenter
 
 		public bool AddFile(string src, bool preserve_path)
 		{
-			using (Log pg = new Log("AddFile")) {
-				char[] ils = Path.GetInvalidFileNameChars();
-				string sils = new string(ils);
-				sils += '#';
+			using (Log log = new Log("AddFile")) {
+				string invalidChars = new string(Path.GetInvalidFileNameChars()) + '#';
 
-				src = ExportProfileHelper.ValidateName(src, sils.ToCharArray(), '_');
+				src = ExportProfileHelper.ValidateName(src, invalidChars.ToCharArray(), '_');
 
 				if (preserve_path) {
 					xceedZip.BasePath = string.Empty;
@@ -172,7 +170,7 @@ namespace MessageCenter
 				xcdError rc = xceedZip.Zip();
 
 				if (rc != xcdError.xerSuccess) {
-					pg.Warning(rc.ToString());
+					log.Warning(rc.ToString());
 					return false;
 				}
 
@@ -187,7 +185,7 @@ namespace MessageCenter
 
 		public bool DeleteFiles(string src)
 		{
-			using (Log pg = new Log("DeleteFiles")) {
+			using (Log log = new Log("DeleteFiles")) {
 				xceedZip.BasePath = string.Empty;
 				xceedZip.FilesToProcess = src;
 				xceedZip.ProcessSubfolders = true;
@@ -195,7 +193,7 @@ namespace MessageCenter
 				xcdError rc = xceedZip.RemoveFiles();
 
 				if (rc != xcdError.xerSuccess) {
-					pg.Warning(rc.ToString());
+					log.Warning(rc.ToString());
 					return false;
 				}
 
@@ -205,11 +203,8 @@ namespace MessageCenter
 
 		public bool AddFolder(string src, bool recursive)
 		{
-			using (Log pg = new Log("AddFolder")) {
-				char[] ils = Path.GetInvalidPathChars();
-				string sils = new string(ils);
-
-				src = ExportProfileHelper.ValidateName(src, sils.ToCharArray(), '_');
+			using (Log log = new Log("AddFolder")) {
+				src = ExportProfileHelper.ValidateName(src, Path.GetInvalidPathChars(), '_');
 
 				xceedZip.BasePath = src;
 				xceedZip.FilesToProcess = "*";
@@ -218,7 +213,7 @@ namespace MessageCenter
 				xcdError rc = xceedZip.Zip();
 
 				if (rc != xcdError.xerSuccess) {
-					pg.Warning(rc.ToString());
+					log.Warning(rc.ToString());
 					return false;
 				}
 
@@ -233,8 +228,8 @@ namespace MessageCenter
 
 		public bool FileExists(string src)
 		{
-			object o = new object();
-			xcdError rc = xceedZip.GetZipContents(ref o, xcdContentsFormat.xcfCollection);
+			object contents = new object();
+			xcdError rc = xceedZip.GetZipContents(ref contents, xcdContentsFormat.xcfCollection);
 
 			src = src.Replace('ґ', '_');
 			src = src.Replace('і', '_');
@@ -245,9 +240,9 @@ namespace MessageCenter
 			src = ExportProfileHelper.ValidateName(src, illegal.ToCharArray(), '_');
 
 			if (rc == xcdError.xerSuccess) {
-				XceedZipItems zips = o as XceedZipItems;
-				foreach (XceedZipItem z in zips) {
-					if (z.Filename == src) {
+				XceedZipItems items = contents as XceedZipItems;
+				foreach (XceedZipItem item in items) {
+					if (item.Filename == src) {
 						return true;
 					}
 				}

@@ -97,8 +97,8 @@ namespace MessageExport.Forms
             }
 
             _advanced_schema = new AdvancedNamingSchema(new List<NSField>(_profile.ExportName.AdvancedNamingSchema.Fields));
-            WizardNamingSchema wizard = new WizardNamingSchema(new List<NSField>(_profile.ExportName.WizardAdvancedNamingSchema.Fields));
-            wizard.ActiveFields = _profile.ExportName.WizardAdvancedNamingSchema.ActiveFields;
+            WizardNamingSchema wizard = new WizardNamingSchema(new List<NSField>(_profile.ExportName.WizardNamingSchema.Fields));
+            wizard.ActiveFields = _profile.ExportName.WizardNamingSchema.ActiveFields;
             wizardSchemaControl.Schema = wizard;
 
 
@@ -118,7 +118,7 @@ namespace MessageExport.Forms
             {
                 _profile.ExportName.ExportNameSelection = ExportNameSelect.NamingSchemaWizard;
             }
-            _profile.ExportName.WizardAdvancedNamingSchema.ActiveFields = wizardSchemaControl.Schema.ActiveFields;
+            _profile.ExportName.WizardNamingSchema.ActiveFields = wizardSchemaControl.Schema.ActiveFields;
             _profile.ExportName.AdvancedNamingSchema.Expression = nametemplateTextEdit.Text;
 
 
