@@ -42,15 +42,15 @@ namespace MessageExport
         private AddinExpress.MSO.ADXCommandBarButton cmdExport;
         private DevExpress.LookAndFeel.DefaultLookAndFeel defaultLookAndFeel1;
         private AddinExpress.OL.ADXOlFormsCollectionItem ADXOlFormsCollectionItem1;
-        private AddinExpress.MSO.ADXCommandBarButton cmdAbout;
+        private AddinExpress.MSO.ADXCommandBarButton cmdOptions;
         private AddinExpress.MSO.ADXContextMenu ADXContextMenu1;
-        private AddinExpress.MSO.ADXCommandBarButton cmdAbout2;
+        private AddinExpress.MSO.ADXCommandBarButton cmdContextExport;
         private System.Windows.Forms.ImageList imageList1;
         private AddinExpress.MSO.ADXOlExplorerMainMenu ADXOlExplorerMainMenu1;
         private AddinExpress.MSO.ADXCommandBarPopup cmdPopupMenu1;
-        private AddinExpress.MSO.ADXCommandBarButton cmdButtonAbout3;
-        private AddinExpress.MSO.ADXCommandBarButton ADXCommandBarButton3;
-        private AddinExpress.MSO.ADXCommandBarButton ADXCommandBarButton2;
+        private AddinExpress.MSO.ADXCommandBarButton cmdMenuExport;
+        private AddinExpress.MSO.ADXCommandBarButton cmdMenuWebsite;
+        private AddinExpress.MSO.ADXCommandBarButton cmdMenuAbout;
         private ADXCommandBarDropDownList cmbProfiles;
         private ADXCommandBarPopup ADXCommandBarPopup1;
         private System.ComponentModel.IContainer components;
@@ -75,18 +75,18 @@ namespace MessageExport
             this.cmdExport = new AddinExpress.MSO.ADXCommandBarButton(this.components);
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             cmbProfiles = new ADXCommandBarDropDownList(components);
-            this.cmdAbout = new AddinExpress.MSO.ADXCommandBarButton(this.components);
+            this.cmdOptions = new AddinExpress.MSO.ADXCommandBarButton(this.components);
             this.foldrMessageExport = new AddinExpress.MSO.ADXOlFolderPage(this.components);
             this.defaultLookAndFeel1 = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
             this.ADXOlFormsCollectionItem1 = new AddinExpress.OL.ADXOlFormsCollectionItem(this.components);
             this.ADXContextMenu1 = new AddinExpress.MSO.ADXContextMenu(this.components);
-            this.cmdAbout2 = new AddinExpress.MSO.ADXCommandBarButton(this.components);
+            this.cmdContextExport = new AddinExpress.MSO.ADXCommandBarButton(this.components);
             this.ADXOlExplorerMainMenu1 = new AddinExpress.MSO.ADXOlExplorerMainMenu(this.components);
             this.ADXCommandBarPopup1 = new AddinExpress.MSO.ADXCommandBarPopup(this.components);
             this.cmdPopupMenu1 = new AddinExpress.MSO.ADXCommandBarPopup(this.components);
-            this.cmdButtonAbout3 = new AddinExpress.MSO.ADXCommandBarButton(this.components);
-            this.ADXCommandBarButton3 = new AddinExpress.MSO.ADXCommandBarButton(this.components);
-            this.ADXCommandBarButton2 = new AddinExpress.MSO.ADXCommandBarButton(this.components);
+            this.cmdMenuExport = new AddinExpress.MSO.ADXCommandBarButton(this.components);
+            this.cmdMenuWebsite = new AddinExpress.MSO.ADXCommandBarButton(this.components);
+            this.cmdMenuAbout = new AddinExpress.MSO.ADXCommandBarButton(this.components);
             // 
             // ADXOlExplorerCommandBar1
             // 
@@ -94,7 +94,7 @@ namespace MessageExport
             this.ADXOlExplorerCommandBar1.CommandBarTag = "{CFCC8A44-F97A-4806-9C36-D0664DFC50B3}";
             this.ADXOlExplorerCommandBar1.Controls.Add(this.cmdExport);
             this.ADXOlExplorerCommandBar1.Controls.Add(this.cmbProfiles);
-            this.ADXOlExplorerCommandBar1.Controls.Add(this.cmdAbout);
+            this.ADXOlExplorerCommandBar1.Controls.Add(this.cmdOptions);
             this.ADXOlExplorerCommandBar1.Description = "{E84786E8-F7A0-4DCD-87E1-7BA5F5328366}";
             this.ADXOlExplorerCommandBar1.ItemTypes = AddinExpress.MSO.ADXOlExplorerItemTypes.olMailItem | AddinExpress.MSO.ADXOlExplorerItemTypes.olContactItem | AddinExpress.MSO.ADXOlExplorerItemTypes.olAppointmentItem | AddinExpress.MSO.ADXOlExplorerItemTypes.olTaskItem | AddinExpress.MSO.ADXOlExplorerItemTypes.olNoteItem;
             this.ADXOlExplorerCommandBar1.Position = AddinExpress.MSO.ADXMsoBarPosition.msoBarFloating;
@@ -110,7 +110,7 @@ namespace MessageExport
             this.cmdExport.Style = AddinExpress.MSO.ADXMsoButtonStyle.msoButtonIcon;
             this.cmdExport.Temporary = true;
             this.cmdExport.UpdateCounter = 22;
-            this.cmdExport.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.cmdAbout_Click);
+            this.cmdExport.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.cmdExport_Click);
             // 
             // imageList1
             // 
@@ -127,19 +127,19 @@ namespace MessageExport
             this.cmbProfiles.Temporary = true;
             this.cmbProfiles.UpdateCounter = 13;
             this.cmbProfiles.Width = 200;
-            this.cmbProfiles.Change += new AddinExpress.MSO.ADXChange_EventHandler(this.ADXCommandBarDropDownList1_Change);
+            this.cmbProfiles.Change += new AddinExpress.MSO.ADXChange_EventHandler(this.cmbProfiles_Change);
             // 
-            // cmdAbout
+            // cmdOptions
             // 
-            this.cmdAbout.Caption = "&Options...";
-            this.cmdAbout.ControlTag = "{6FF47DD2-1AFC-4c47-96E7-7A5580C85BB2}";
-            this.cmdAbout.Image = 2;
-            this.cmdAbout.ImageList = this.imageList1;
-            this.cmdAbout.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.cmdAbout.Style = AddinExpress.MSO.ADXMsoButtonStyle.msoButtonIcon;
-            this.cmdAbout.Temporary = true;
-            this.cmdAbout.UpdateCounter = 10;
-            this.cmdAbout.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.cmdExport_Click);
+            this.cmdOptions.Caption = "&Options...";
+            this.cmdOptions.ControlTag = "{6FF47DD2-1AFC-4c47-96E7-7A5580C85BB2}";
+            this.cmdOptions.Image = 2;
+            this.cmdOptions.ImageList = this.imageList1;
+            this.cmdOptions.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.cmdOptions.Style = AddinExpress.MSO.ADXMsoButtonStyle.msoButtonIcon;
+            this.cmdOptions.Temporary = true;
+            this.cmdOptions.UpdateCounter = 10;
+            this.cmdOptions.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.cmdOptions_Click);
             // 
             // foldrMessageExport
             // 
@@ -156,7 +156,7 @@ namespace MessageExport
             // 
             this.ADXContextMenu1.CommandBarName = "Message Export";
             this.ADXContextMenu1.CommandBarTag = "{7D494689-57F1-4e90-A1BB-11C5ADFD9A94}";
-            this.ADXContextMenu1.Controls.Add(this.cmdAbout2);
+            this.ADXContextMenu1.Controls.Add(this.cmdContextExport);
             this.ADXContextMenu1.Position = AddinExpress.MSO.ADXMsoBarPosition.msoBarFloating;
             this.ADXContextMenu1.SupportedApp = AddinExpress.MSO.ADXOfficeHostApp.ohaOutlook;
             this.ADXContextMenu1.SupportedApps = AddinExpress.MSO.ADXOfficeHostApp.ohaOutlook;
@@ -165,19 +165,19 @@ namespace MessageExport
             this.ADXContextMenu1.UseForRibbon = true;
             this.ADXContextMenu1.BeforeAddControls += new System.EventHandler(this.ADXContextMenu1_BeforeAddControls);
             // 
-            // cmdAbout2
+            // cmdContextExport
             // 
-            this.cmdAbout2.Caption = "&Message Export...";
-            this.cmdAbout2.ControlTag = "{D4597A6C-DD1B-46be-BCBC-9DA6FB1F8557}";
-            this.cmdAbout2.Image = 2;
-            this.cmdAbout2.ImageList = this.imageList1;
-            this.cmdAbout2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.cmdAbout2.OlExplorerItemTypes = AddinExpress.MSO.ADXOlExplorerItemTypes.olMailItem | AddinExpress.MSO.ADXOlExplorerItemTypes.olContactItem | AddinExpress.MSO.ADXOlExplorerItemTypes.olAppointmentItem | AddinExpress.MSO.ADXOlExplorerItemTypes.olTaskItem | AddinExpress.MSO.ADXOlExplorerItemTypes.olNoteItem;
-            this.cmdAbout2.OlInspectorItemTypes = AddinExpress.MSO.ADXOlInspectorItemTypes.olInspectorItemTypeNote | AddinExpress.MSO.ADXOlInspectorItemTypes.olInspectorItemTypeContact | AddinExpress.MSO.ADXOlInspectorItemTypes.olInspectorItemTypeMessage;
-            this.cmdAbout2.Style = AddinExpress.MSO.ADXMsoButtonStyle.msoButtonAutomatic;
-            this.cmdAbout2.Temporary = true;
-            this.cmdAbout2.UpdateCounter = 12;
-            this.cmdAbout2.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.cmdAbout_Click);
+            this.cmdContextExport.Caption = "&Message Export...";
+            this.cmdContextExport.ControlTag = "{D4597A6C-DD1B-46be-BCBC-9DA6FB1F8557}";
+            this.cmdContextExport.Image = 2;
+            this.cmdContextExport.ImageList = this.imageList1;
+            this.cmdContextExport.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.cmdContextExport.OlExplorerItemTypes = AddinExpress.MSO.ADXOlExplorerItemTypes.olMailItem | AddinExpress.MSO.ADXOlExplorerItemTypes.olContactItem | AddinExpress.MSO.ADXOlExplorerItemTypes.olAppointmentItem | AddinExpress.MSO.ADXOlExplorerItemTypes.olTaskItem | AddinExpress.MSO.ADXOlExplorerItemTypes.olNoteItem;
+            this.cmdContextExport.OlInspectorItemTypes = AddinExpress.MSO.ADXOlInspectorItemTypes.olInspectorItemTypeNote | AddinExpress.MSO.ADXOlInspectorItemTypes.olInspectorItemTypeContact | AddinExpress.MSO.ADXOlInspectorItemTypes.olInspectorItemTypeMessage;
+            this.cmdContextExport.Style = AddinExpress.MSO.ADXMsoButtonStyle.msoButtonAutomatic;
+            this.cmdContextExport.Temporary = true;
+            this.cmdContextExport.UpdateCounter = 12;
+            this.cmdContextExport.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.cmdExport_Click);
             // 
             // ADXOlExplorerMainMenu1
             // 
@@ -202,42 +202,42 @@ namespace MessageExport
             // cmdPopupMenu1
             // 
             this.cmdPopupMenu1.Caption = "Message Export";
-            this.cmdPopupMenu1.Controls.Add(this.cmdButtonAbout3);
-            this.cmdPopupMenu1.Controls.Add(this.ADXCommandBarButton3);
-            this.cmdPopupMenu1.Controls.Add(this.ADXCommandBarButton2);
+            this.cmdPopupMenu1.Controls.Add(this.cmdMenuExport);
+            this.cmdPopupMenu1.Controls.Add(this.cmdMenuWebsite);
+            this.cmdPopupMenu1.Controls.Add(this.cmdMenuAbout);
             this.cmdPopupMenu1.ControlTag = "{93E557BF-3A6B-4ab2-A847-EDF3A04A00B6}";
             this.cmdPopupMenu1.Temporary = true;
             this.cmdPopupMenu1.UpdateCounter = 15;
             // 
-            // cmdButtonAbout3
+            // cmdMenuExport
             // 
-            this.cmdButtonAbout3.Caption = "&Message Export...";
-            this.cmdButtonAbout3.ControlTag = "{D16F3911-C7AE-4594-A345-2FA0A111046B}";
-            this.cmdButtonAbout3.Image = 2;
-            this.cmdButtonAbout3.ImageList = this.imageList1;
-            this.cmdButtonAbout3.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.cmdButtonAbout3.Temporary = true;
-            this.cmdButtonAbout3.UpdateCounter = 6;
-            this.cmdButtonAbout3.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.cmdAbout_Click);
+            this.cmdMenuExport.Caption = "&Message Export...";
+            this.cmdMenuExport.ControlTag = "{D16F3911-C7AE-4594-A345-2FA0A111046B}";
+            this.cmdMenuExport.Image = 2;
+            this.cmdMenuExport.ImageList = this.imageList1;
+            this.cmdMenuExport.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.cmdMenuExport.Temporary = true;
+            this.cmdMenuExport.UpdateCounter = 6;
+            this.cmdMenuExport.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.cmdExport_Click);
             // 
-            // ADXCommandBarButton3
+            // cmdMenuWebsite
             // 
-            this.ADXCommandBarButton3.BeginGroup = true;
-            this.ADXCommandBarButton3.Caption = "Visit www.addin-vendor.example";
-            this.ADXCommandBarButton3.ControlTag = "{578EE8DE-66D7-4de7-A75E-2C23B0F958B6}";
-            this.ADXCommandBarButton3.ImageTransparentColor = System.Drawing.Color.Transparent;
-            this.ADXCommandBarButton3.Temporary = true;
-            this.ADXCommandBarButton3.UpdateCounter = 4;
-            this.ADXCommandBarButton3.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.ADXCommandBarButton3_Click);
+            this.cmdMenuWebsite.BeginGroup = true;
+            this.cmdMenuWebsite.Caption = "Visit www.addin-vendor.example";
+            this.cmdMenuWebsite.ControlTag = "{578EE8DE-66D7-4de7-A75E-2C23B0F958B6}";
+            this.cmdMenuWebsite.ImageTransparentColor = System.Drawing.Color.Transparent;
+            this.cmdMenuWebsite.Temporary = true;
+            this.cmdMenuWebsite.UpdateCounter = 4;
+            this.cmdMenuWebsite.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.cmdMenuWebsite_Click);
             // 
-            // ADXCommandBarButton2
+            // cmdMenuAbout
             // 
-            this.ADXCommandBarButton2.Caption = "About";
-            this.ADXCommandBarButton2.ControlTag = "{9E7B5060-A772-403f-B698-2829E5FD69EE}";
-            this.ADXCommandBarButton2.ImageTransparentColor = System.Drawing.Color.Transparent;
-            this.ADXCommandBarButton2.Temporary = true;
-            this.ADXCommandBarButton2.UpdateCounter = 2;
-            this.ADXCommandBarButton2.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.ADXCommandBarButton2_Click);
+            this.cmdMenuAbout.Caption = "About";
+            this.cmdMenuAbout.ControlTag = "{9E7B5060-A772-403f-B698-2829E5FD69EE}";
+            this.cmdMenuAbout.ImageTransparentColor = System.Drawing.Color.Transparent;
+            this.cmdMenuAbout.Temporary = true;
+            this.cmdMenuAbout.UpdateCounter = 2;
+            this.cmdMenuAbout.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.cmdMenuAbout_Click);
             // 
             // AddinModule
             // 
@@ -355,7 +355,7 @@ namespace MessageExport
             {
                 try
                 {
-                    Explorer activeExplorer = (Explorer)Context.Instance.OutlookApp.ActiveExplorer();
+                    Explorer activeExplorer = Context.Instance.OutlookApp.ActiveExplorer();
                     Selection items = activeExplorer.Selection;
 
                     for (int i = items.Count; i > 0; i--)
@@ -375,20 +375,20 @@ namespace MessageExport
                 MAPIFolder f=null;
                 if (ExportTarget.SelectedFolders == ep.ExportTarget)
                 {
-                    f = (MAPIFolder) Context.Instance.OutlookApp.ActiveExplorer().CurrentFolder;
+                    f = Context.Instance.OutlookApp.ActiveExplorer().CurrentFolder;
                 }
                 else if (ExportTarget.SelectedFoldersWithSubfolders == ep.ExportTarget)
                 {
-                    f = (MAPIFolder)Context.Instance.OutlookApp.ActiveExplorer().CurrentFolder;
+                    f = Context.Instance.OutlookApp.ActiveExplorer().CurrentFolder;
                     recursive = true;
                 }
                 else if (ExportTarget.PredefinedFolder == ep.ExportTarget)
                 {
-                    f = (MAPIFolder)Context.Instance.OutlookApp.Session.GetFolderFromID(ep.PredefinedFolder, null);
+                    f = Context.Instance.OutlookApp.Session.GetFolderFromID(ep.PredefinedFolder, null);
                 }
                 else if (ExportTarget.PredefinedFolderWithSubfolders == ep.ExportTarget)
                 {
-                    f = (MAPIFolder)Context.Instance.OutlookApp.Session.GetFolderFromID(ep.PredefinedFolder, null);
+                    f = Context.Instance.OutlookApp.Session.GetFolderFromID(ep.PredefinedFolder, null);
                     recursive = true;
                 }
 
@@ -424,16 +424,16 @@ namespace MessageExport
                             MessageBoxIcon.Information);
                     }
 
-                    DoExportToHTML(null);
+                    ExportByProfile(null);
                 }
             }
             else
             {
-                DoExportToHTML(null);
+                ExportByProfile(null);
             }
         }
 
-        private void DoExportToHTML(ExportProfile p)
+        private void ExportByProfile(ExportProfile p)
         {
             using (var l = new Log("DoExportToHTML"))
             {
@@ -489,7 +489,7 @@ namespace MessageExport
         }
 
 
-        private void cmdPopulateProfiles_Click()
+        private void PopulateProfiles()
         {
             string[] profileNames = Context.Instance.Profiles.ToStringArray(true);
             cmbProfiles.Enabled = true;
@@ -517,7 +517,7 @@ namespace MessageExport
             String name = Context.Instance.Profiles.Active;
             cmbProfiles.Enabled = (null != name);
             cmdExport.Enabled = (null != name);
-            cmdAbout.Enabled = (null != name);
+            cmdOptions.Enabled = (null != name);
 
             if (name == null)
             {
@@ -561,7 +561,7 @@ namespace MessageExport
         void Profiles_ProfilesChanged(Profiles sender)
         {
             if (cmbProfiles.IsConnected)
-                cmdPopulateProfiles_Click();
+                PopulateProfiles();
         }
 
         void Profiles_ActiveChanged(Profiles sender)
@@ -572,7 +572,7 @@ namespace MessageExport
 
         private void AddinModule_AddinStartupComplete(object sender, EventArgs e)
         {
-            cmdPopulateProfiles_Click();
+            PopulateProfiles();
             PopulateProfilesCombo();
         }
         
@@ -595,7 +595,7 @@ namespace MessageExport
 
 
 
-        private void cmdExport_Click(object sender)
+        private void cmdOptions_Click(object sender)
         {
             if (!Helper.IsActivated() && Helper.IsExpired())
             {
@@ -608,13 +608,13 @@ namespace MessageExport
                     }
                 }
             }
-            else if (DialogResult.OK == ProfileForm.Show((Context.Instance.Profiles.Item(Context.Instance.Profiles.Active))))
+            else if (DialogResult.OK == ProfileForm.Show(Context.Instance.Profiles.Item(Context.Instance.Profiles.Active)))
             {
                 Context.Instance.Profiles.Save();
             }
         }
 
-        private void cmdAbout_Click(object sender)
+        private void cmdExport_Click(object sender)
         {
             this.ExportActiveProfile();
         }
@@ -650,7 +650,7 @@ namespace MessageExport
             }
         }
 
-        private void ADXCommandBarDropDownList1_Change(object sender)
+        private void cmbProfiles_Change(object sender)
         {
             Context.Instance.Profiles.Active = cmbProfiles.Items[cmbProfiles.ListIndex - 1];
         }
@@ -660,13 +660,13 @@ namespace MessageExport
 
         }
 
-        private void ADXCommandBarButton2_Click(object sender)
+        private void cmdMenuAbout_Click(object sender)
         {
 
             OptionsForm.Display();
         }
 
-        private void ADXCommandBarButton3_Click(object sender)
+        private void cmdMenuWebsite_Click(object sender)
         {
             Help.ShowHelp(null, @"http://www.addin-vendor.example");
         }

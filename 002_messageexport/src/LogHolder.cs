@@ -13,17 +13,17 @@ internal sealed class LogHolder
 
     public LogHolder()
     {
-        j();
-        k();
+        AddFileAppender();
+        SubscribeToSessionLog();
     }
 
     ~LogHolder()
     {
-        l();
+        UnsubscribeFromSessionLog();
     }
 
     // log4net: the "Log" logger writes into MessageExport.log in the data folder
-    private void j()
+    private void AddFileAppender()
     {
         PatternLayout layout = new PatternLayout("%date [%thread] %-5level - %message%newline");
         layout.ActivateOptions();
@@ -40,14 +40,14 @@ internal sealed class LogHolder
         logger.Repository.Configured = true;
     }
 
-    private void k()
+    private void SubscribeToSessionLog()
     {
         Session.Instance.LogInfo += OnLogInfo;
         Session.Instance.LogWarning += OnLogWarning;
         Session.Instance.LogError += OnLogError;
     }
 
-    private void l()
+    private void UnsubscribeFromSessionLog()
     {
         Session.Instance.LogInfo -= OnLogInfo;
         Session.Instance.LogWarning -= OnLogWarning;

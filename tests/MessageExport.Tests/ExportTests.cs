@@ -49,15 +49,15 @@ namespace MessageExport.Tests
             // current folder (context menu): its messages, last first; its subfolders only "with subfolders"
             p = Host.Profile(x => x.ExportTarget = ExportTarget.SelectedFolders);
             MailFolder folder = Host.Folder(Host.Mail("Top A"), Host.Mail("Top B"));
-            Host.Click("cmdAbout2");
+            Host.Click("cmdContextExport");
             Assert.Equal(new[] { "Top B.msg" }, Exported(p));
             p = Host.Profile(x => x.ExportTarget = ExportTarget.SelectedFolders);
             folder = Host.Folder();
             Sub(folder, Host.Mail("Below"));
-            Host.Click("cmdAbout2");
+            Host.Click("cmdContextExport");
             Assert.Empty(Exported(p));
             p = Host.Profile(x => x.ExportTarget = ExportTarget.SelectedFoldersWithSubfolders);
-            Host.Click("cmdAbout2");
+            Host.Click("cmdContextExport");
             Assert.Equal(new[] { "Below.msg" }, Exported(p));
 
             // predefined folder (Addins menu), whatever folder is open; its subfolders only "with subfolders"
@@ -67,7 +67,7 @@ namespace MessageExport.Tests
             foreach (var target in new[] { Tuple.Create(ExportTarget.PredefinedFolder, below, 1), Tuple.Create(ExportTarget.PredefinedFolder, predefined, 0), Tuple.Create(ExportTarget.PredefinedFolderWithSubfolders, predefined, 1) })
             {
                 p = Host.Profile(x => { x.ExportTarget = target.Item1; x.PredefinedFolder = target.Item2.EntryID; });
-                Host.Click("cmdButtonAbout3");
+                Host.Click("cmdMenuExport");
                 Assert.Equal(new[] { "Predefined.msg" }.Take(target.Item3), Exported(p));
             }
         }
@@ -183,7 +183,7 @@ namespace MessageExport.Tests
 
             p = Host.Profile(x => { x.ExportName.ExportNameEmptySelection = ExportNameEmptySelection.FillPredeffinedWithIndex; x.ExportName.ForEmptyDefinedIndex = "Nameless"; });
             Host.Ui(() => Host.Window.SelectMessages(1));
-            Host.Click("cmdAbout2");
+            Host.Click("cmdContextExport");
             Assert.Equal(new[] { "Nameless.msg" }, Exported(p));
         }
 
@@ -326,7 +326,7 @@ namespace MessageExport.Tests
 
             // "Clear History" on the profile editor's Common tab (toolbar: edit the active profile), then Cancel
             Answer editor = Host.When<MessageExport.Forms.ProfileForm>(f => { Host.Press(f, "Clear History"); Host.Press(f, "Cancel"); });
-            Host.Click("cmdAbout");
+            Host.Click("cmdOptions");
             Assert.NotNull(editor.Form);
             Host.Click("cmdExport");
             Assert.Equal(new[] { "Newer.msg", "Newer_(1).msg", "Older.msg" }, Exported(p));

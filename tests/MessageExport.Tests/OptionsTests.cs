@@ -50,7 +50,7 @@ namespace MessageExport.Tests
                 catch (Exception e) { error = e; }
                 Host.Press(f, "Close");
             });
-            Host.Click("ADXCommandBarButton2");
+            Host.Click("cmdMenuAbout");
             Assert.NotNull(options.Form);
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
@@ -154,7 +154,7 @@ namespace MessageExport.Tests
 
                 // edit: the dialog closed with its other button, and no editor
                 expired = Host.When<TrialExpiredDialog>(f => Host.Press(f, "MessageExport"));
-                Host.Click("cmdAbout");
+                Host.Click("cmdOptions");
                 Assert.NotNull(expired.Form);
                 Assert.Null(editor.Form);
             }

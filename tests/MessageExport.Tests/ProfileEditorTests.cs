@@ -14,7 +14,7 @@ using Xunit;
 
 namespace MessageExport.Tests
 {
-    /// <summary>The profile editor (toolbar cmdAbout, "Options...") on the active profile: its five tabs as the user works them.</summary>
+    /// <summary>The profile editor (toolbar cmdOptions, "Options...") on the active profile: its five tabs as the user works them.</summary>
     public class ProfileEditorTests : IDisposable
     {
         private readonly string active = Context.Instance.Profiles.Active;
@@ -59,7 +59,7 @@ namespace MessageExport.Tests
                 catch (Exception e) { error = e; }
                 Host.Press(f, button);
             });
-            Host.Click("cmdAbout");
+            Host.Click("cmdOptions");
             Assert.NotNull(editor.Form);
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
@@ -245,7 +245,7 @@ namespace MessageExport.Tests
                 used.SelectedIndex = 0;
                 move("btDown");
                 used.SelectedIndex = 1; // Subject
-                move("btAllRight");
+                move("btLeft");
             }, "OK");
             Assert.Equal(new[]
             {

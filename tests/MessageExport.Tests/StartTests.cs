@@ -77,10 +77,10 @@ namespace MessageExport.Tests
             Answer crash = Host.When(f => armed && f is CrashLogDialog, f => Host.Press(f, "Close"));
             Answer options = Host.When(f => armed && f is MessageExport.Forms.OptionsForm, f => Host.Press(f, "Close"));
             Answer viewer = Host.When(f => armed && f.GetType().Name == "MessageBoxForm", f => Host.Press(f, "OK")); // Mono's Help: there is no help viewer here, and it says so
-            Host.Click("ADXCommandBarButton3"); // "Visit www.addin-vendor.example"
+            Host.Click("cmdMenuWebsite"); // "Visit www.addin-vendor.example"
             Assert.Contains("\"http://www.addin-vendor.example\"", viewer.Text);
             Assert.Null(options.Form);
-            Host.Click("ADXCommandBarButton2"); // "About"
+            Host.Click("cmdMenuAbout"); // "About"
             armed = false;
             Assert.NotNull(options.Form);
             Assert.Null(crash.Form);
@@ -131,7 +131,7 @@ namespace MessageExport.Tests
             });
             try
             {
-                Host.Click("cmdAbout");
+                Host.Click("cmdOptions");
                 Assert.Contains("AddinModule error: connect is broken", report.Text);
                 Assert.All(Host.Module.CommandBars, bar => Assert.False(bar.Visible));
                 Assert.True(Host.Ui(() => Host.Window.Bars.All(b => !b.Visible) && Host.Window.MessageList.ContextMenuStrip == null));

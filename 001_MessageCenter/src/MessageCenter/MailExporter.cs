@@ -372,7 +372,7 @@ namespace MessageCenter
 		private List<string> ExportAttachmentsAsFile(string attachmentsTemporaryFolder, bool saveEmbedded)
 		{
 			List<string> result;
-			using (new Log("List<string> ExportAttachmentsAsFile(string attachmentsTemporaryFolder, bool saveEmbedded)"))
+			using (new Log("List<string> ExportAttachmentsAsFile(string attachemntsTemporaryFolder, bool saveEmbedded)"))
 			{
 				List<string> list = new List<string>();
 				for (int i = this.m_Mail.Attachments.Count; i > 0; i--)

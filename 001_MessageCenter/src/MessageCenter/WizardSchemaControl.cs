@@ -12,7 +12,7 @@ namespace MessageCenter
 		private System.ComponentModel.IContainer components;
 		private ListBoxControl lbFields;
 		private ListBoxControl lbActiveFields;
-		private SimpleButton btAllRight;
+		private SimpleButton btLeft;
 		private SimpleButton btRight;
 		private SimpleButton btUp;
 		private SimpleButton btDown;
@@ -123,7 +123,7 @@ namespace MessageCenter
 			UpdateActiveFields();
 		}
 
-		private void btAllRight_Click(object sender, EventArgs e)
+		private void btLeft_Click(object sender, EventArgs e)
 		{
 			if (lbActiveFields.SelectedItem == null)
 				return;
@@ -154,7 +154,7 @@ namespace MessageCenter
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WizardSchemaControl));
 			this.lbFields = new DevExpress.XtraEditors.ListBoxControl();
 			this.lbActiveFields = new DevExpress.XtraEditors.ListBoxControl();
-			this.btAllRight = new DevExpress.XtraEditors.SimpleButton();
+			this.btLeft = new DevExpress.XtraEditors.SimpleButton();
 			this.imageList = new System.Windows.Forms.ImageList(this.components);
 			this.btRight = new DevExpress.XtraEditors.SimpleButton();
 			this.btUp = new DevExpress.XtraEditors.SimpleButton();
@@ -189,20 +189,20 @@ namespace MessageCenter
 			this.lbActiveFields.Size = new System.Drawing.Size(143, 233);
 			this.lbActiveFields.TabIndex = 1;
 			// 
-			// btAllRight
+			// btLeft
 			// 
-			this.btAllRight.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-			this.btAllRight.ImageIndex = 0;
-			this.btAllRight.ImageList = this.imageList;
-			this.btAllRight.Location = new System.Drawing.Point(3, 119);
-			this.btAllRight.Name = "btAllRight";
-			this.btAllRight.Size = new System.Drawing.Size(27, 27);
-			this.btAllRight.TabIndex = 2;
-			this.btAllRight.Click += new System.EventHandler(this.btAllRight_Click);
+			this.btLeft.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+			this.btLeft.ImageIndex = 0;
+			this.btLeft.ImageList = this.imageList;
+			this.btLeft.Location = new System.Drawing.Point(3, 119);
+			this.btLeft.Name = "btLeft";
+			this.btLeft.Size = new System.Drawing.Size(27, 27);
+			this.btLeft.TabIndex = 2;
+			this.btLeft.Click += new System.EventHandler(this.btLeft_Click);
 			// 
 			// imageList
 			// 
-			this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("IJ.ImageStream")));
+			this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
 			this.imageList.TransparentColor = System.Drawing.Color.White;
 			this.imageList.Images.SetKeyName(0, "Red29.BMP");
 			this.imageList.Images.SetKeyName(1, "Right13.BMP");
@@ -286,7 +286,7 @@ namespace MessageCenter
 			this.tableLayoutPanel2.ColumnCount = 1;
 			this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
 			this.tableLayoutPanel2.Controls.Add(this.btRight, 0, 1);
-			this.tableLayoutPanel2.Controls.Add(this.btAllRight, 0, 2);
+			this.tableLayoutPanel2.Controls.Add(this.btLeft, 0, 2);
 			this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tableLayoutPanel2.Location = new System.Drawing.Point(152, 22);
 			this.tableLayoutPanel2.Name = "tableLayoutPanel2";
