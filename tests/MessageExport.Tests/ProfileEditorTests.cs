@@ -146,8 +146,8 @@ namespace MessageExport.Tests
                 ListBoxControl unused = C<ListBoxControl>(tree, "lbFields");
                 unused.SelectedItem = unused.Items.Cast<NSField>().First(x => x.Name == "FromName");
                 C<SimpleButton>(tree, "btRight").PerformClick();
-                foreach (string check in new[] { "m_Check_DelMsgSrc_Single", "m_Check_Ask_Single", "chk_ExportAll", "m_Check_DelMsgSrc_Group",
-                    "m_Check_Ask_Group", "m_Check_Export_Single", "m_Check_Print_Group", "m_Check_ShellCmd_Export_All" })
+                foreach (string check in new[] { "m_Check_DelMsgSrc_Single", "m_Check_Ask_Single", "m_Check_ShellCmd_Export_Single", "m_Check_DelMsgSrc_Group",
+                    "m_Check_Ask_Group", "m_Check_OpenDestinationFolder", "m_Check_Print_Group", "m_Check_ShellCmd_Export_All" })
                     Set(f, 4, check, true);
                 Set(f, 4, "m_TextEdit_ShellCmd_Export_Single", "echo one");
                 Set(f, 4, "m_TextEdit_ShellCmd_Export_All", "echo all");
@@ -188,7 +188,7 @@ namespace MessageExport.Tests
                 Set(f, 0, "presetNameText", "Cancelled");
                 Set(f, 0, "exportFormatCombo", "PDF");
                 Control naming = Tab(f, 1);
-                Click(C<CheckEdit>(naming, "useAdvancedProperties_checkEdit"));
+                Click(C<CheckEdit>(naming, "useNamingSchema_checkEdit"));
                 WizardSchemaControl wizard = C<WizardSchemaControl>(naming, "wizardSchemaControl");
                 C<ListBoxControl>(wizard, "lbFields").SelectedIndex = 0;
                 C<SimpleButton>(wizard, "btRight").PerformClick();
@@ -227,7 +227,7 @@ namespace MessageExport.Tests
             Edit(f =>
             {
                 Control naming = Tab(f, 1);
-                Click(C<CheckEdit>(naming, "useAdvancedProperties_checkEdit"));
+                Click(C<CheckEdit>(naming, "useNamingSchema_checkEdit"));
                 WizardSchemaControl wizard = C<WizardSchemaControl>(naming, "wizardSchemaControl");
                 ListBoxControl unused = C<ListBoxControl>(wizard, "lbFields"), used = C<ListBoxControl>(wizard, "lbActiveFields");
                 Action<string> move = button =>

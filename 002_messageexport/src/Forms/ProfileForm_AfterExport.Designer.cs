@@ -31,8 +31,8 @@ namespace MessageExport.Forms
 			this.m_TextEdit_ShellCmd_Export_All = new DevExpress.XtraEditors.TextEdit();
 			this.m_Check_ShellCmd_Export_All = new DevExpress.XtraEditors.CheckEdit();
 			this.m_TextEdit_ShellCmd_Export_Single = new DevExpress.XtraEditors.TextEdit();
-			this.m_Check_Export_Single = new DevExpress.XtraEditors.CheckEdit();
-			this.chk_ExportAll = new DevExpress.XtraEditors.CheckEdit();
+			this.m_Check_OpenDestinationFolder = new DevExpress.XtraEditors.CheckEdit();
+			this.m_Check_ShellCmd_Export_Single = new DevExpress.XtraEditors.CheckEdit();
 			this.m_LabelSingle = new System.Windows.Forms.Label();
 			this.m_LabelGroup = new System.Windows.Forms.Label();
 			this.m_Check_DelMsgSrc_Single = new DevExpress.XtraEditors.CheckEdit();
@@ -45,8 +45,8 @@ namespace MessageExport.Forms
 			((System.ComponentModel.ISupportInitialize)(this.m_TextEdit_ShellCmd_Export_All.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.m_Check_ShellCmd_Export_All.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.m_TextEdit_ShellCmd_Export_Single.Properties)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.m_Check_Export_Single.Properties)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.chk_ExportAll.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.m_Check_OpenDestinationFolder.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.m_Check_ShellCmd_Export_Single.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.m_Check_DelMsgSrc_Single.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.m_Check_Ask_Single.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.m_Check_DelMsgSrc_Group.Properties)).BeginInit();
@@ -77,23 +77,23 @@ namespace MessageExport.Forms
 			this.m_TextEdit_ShellCmd_Export_Single.Size = new System.Drawing.Size(325, 20);
 			this.m_TextEdit_ShellCmd_Export_Single.TabIndex = 41;
 			// 
-			// m_Check_Export_Single
+			// m_Check_OpenDestinationFolder
 			// 
-			this.m_Check_Export_Single.Location = new System.Drawing.Point(31, 227);
-			this.m_Check_Export_Single.Name = "m_Check_Export_Single";
-			this.m_Check_Export_Single.Properties.Caption = "Open destination folder";
-			this.m_Check_Export_Single.Size = new System.Drawing.Size(135, 19);
-			this.m_Check_Export_Single.TabIndex = 40;
-			this.m_Check_Export_Single.CheckedChanged += new System.EventHandler(this.Check_Export_Single_CheckedChanged);
+			this.m_Check_OpenDestinationFolder.Location = new System.Drawing.Point(31, 227);
+			this.m_Check_OpenDestinationFolder.Name = "m_Check_OpenDestinationFolder";
+			this.m_Check_OpenDestinationFolder.Properties.Caption = "Open destination folder";
+			this.m_Check_OpenDestinationFolder.Size = new System.Drawing.Size(135, 19);
+			this.m_Check_OpenDestinationFolder.TabIndex = 40;
+			this.m_Check_OpenDestinationFolder.CheckedChanged += new System.EventHandler(this.m_Check_OpenDestinationFolder_CheckedChanged);
 			// 
-			// chk_ExportAll
+			// m_Check_ShellCmd_Export_Single
 			// 
-			this.chk_ExportAll.Location = new System.Drawing.Point(31, 82);
-			this.chk_ExportAll.Name = "chk_ExportAll";
-			this.chk_ExportAll.Properties.Caption = "Shell command to run after exporting";
-			this.chk_ExportAll.Size = new System.Drawing.Size(138, 19);
-			this.chk_ExportAll.TabIndex = 39;
-			this.chk_ExportAll.CheckedChanged += new System.EventHandler(this.chk_ExportAll_CheckedChanged);
+			this.m_Check_ShellCmd_Export_Single.Location = new System.Drawing.Point(31, 82);
+			this.m_Check_ShellCmd_Export_Single.Name = "m_Check_ShellCmd_Export_Single";
+			this.m_Check_ShellCmd_Export_Single.Properties.Caption = "Shell command to run after exporting";
+			this.m_Check_ShellCmd_Export_Single.Size = new System.Drawing.Size(138, 19);
+			this.m_Check_ShellCmd_Export_Single.TabIndex = 39;
+			this.m_Check_ShellCmd_Export_Single.CheckedChanged += new System.EventHandler(this.m_Check_ShellCmd_Export_Single_CheckedChanged);
 			// 
 			// m_LabelSingle
 			// 
@@ -194,8 +194,8 @@ namespace MessageExport.Forms
 			this.Controls.Add(this.m_TextEdit_ShellCmd_Export_All);
 			this.Controls.Add(this.m_Check_ShellCmd_Export_All);
 			this.Controls.Add(this.m_TextEdit_ShellCmd_Export_Single);
-			this.Controls.Add(this.m_Check_Export_Single);
-			this.Controls.Add(this.chk_ExportAll);
+			this.Controls.Add(this.m_Check_OpenDestinationFolder);
+			this.Controls.Add(this.m_Check_ShellCmd_Export_Single);
 			this.Controls.Add(this.m_LabelSingle);
 			this.Controls.Add(this.m_LabelGroup);
 			this.Name = "ProfileForm_AfterExport";
@@ -203,8 +203,8 @@ namespace MessageExport.Forms
 			((System.ComponentModel.ISupportInitialize)(this.m_TextEdit_ShellCmd_Export_All.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.m_Check_ShellCmd_Export_All.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.m_TextEdit_ShellCmd_Export_Single.Properties)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.m_Check_Export_Single.Properties)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.chk_ExportAll.Properties)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.m_Check_OpenDestinationFolder.Properties)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.m_Check_ShellCmd_Export_Single.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.m_Check_DelMsgSrc_Single.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.m_Check_Ask_Single.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.m_Check_DelMsgSrc_Group.Properties)).EndInit();
@@ -220,8 +220,8 @@ namespace MessageExport.Forms
 		private DevExpress.XtraEditors.TextEdit m_TextEdit_ShellCmd_Export_All;
 		private DevExpress.XtraEditors.CheckEdit m_Check_ShellCmd_Export_All;
 		private DevExpress.XtraEditors.TextEdit m_TextEdit_ShellCmd_Export_Single;
-		private DevExpress.XtraEditors.CheckEdit m_Check_Export_Single;
-		private DevExpress.XtraEditors.CheckEdit chk_ExportAll;
+		private DevExpress.XtraEditors.CheckEdit m_Check_OpenDestinationFolder;
+		private DevExpress.XtraEditors.CheckEdit m_Check_ShellCmd_Export_Single;
 		private System.Windows.Forms.Label m_LabelSingle;
 		private System.Windows.Forms.Label m_LabelGroup;
 		private DevExpress.XtraEditors.CheckEdit m_Check_DelMsgSrc_Single;

@@ -43,14 +43,14 @@ namespace MessageExport.Forms
 			m_Check_Ask_Single.Checked = m_Profile.IsOnAfterExportEachAsk;
 
 			// MM_SHELLCMD
-			chk_ExportAll.Checked = m_Profile.IsOnAfterExportEach;
+			m_Check_ShellCmd_Export_Single.Checked = m_Profile.IsOnAfterExportEach;
 			m_TextEdit_ShellCmd_Export_Single.Text = m_Profile.OnAfterExportEachShellCommand;
 
 			m_Check_DelMsgSrc_Group.Checked = m_Profile.IsOnAfterExportAllRemoveSrcMsg;
 			m_Check_Ask_Group.Checked = m_Profile.IsOnAfterExportAllAsk;
 
 			//Group Folder
-			m_Check_Export_Single.Checked = m_Profile.IsOpenDestinationFolder;
+			m_Check_OpenDestinationFolder.Checked = m_Profile.IsOpenDestinationFolder;
 
 			// MM_PRINT_GROUP
 			m_Check_Print_Group.Checked = m_Profile.IsOnAfterExportAllPrint;
@@ -68,7 +68,7 @@ namespace MessageExport.Forms
 			m_Profile.IsOnAfterExportEachAsk = m_Check_Ask_Single.Checked;
 
 			// MM_SHELLCMD
-			m_Profile.IsOnAfterExportEach = chk_ExportAll.Checked;
+			m_Profile.IsOnAfterExportEach = m_Check_ShellCmd_Export_Single.Checked;
 			m_Profile.OnAfterExportEachShellCommand = m_TextEdit_ShellCmd_Export_Single.Text;
 
 			m_Profile.IsOnAfterExportAllRemoveSrcMsg = m_Check_DelMsgSrc_Group.Checked;
@@ -81,7 +81,7 @@ namespace MessageExport.Forms
 			m_Profile.IsOnAfterExportAllPrint = m_Check_Print_Group.Checked;
 
 			// Open destination folder
-			m_Profile.IsOpenDestinationFolder = m_Check_Export_Single.Checked;
+			m_Profile.IsOpenDestinationFolder = m_Check_OpenDestinationFolder.Checked;
 		}
 
 		void Deploy_UIValidation()
@@ -90,13 +90,13 @@ namespace MessageExport.Forms
 
 			m_Check_Ask_Group.Enabled = m_Check_DelMsgSrc_Group.Checked;
 
-			m_TextEdit_ShellCmd_Export_Single.Enabled = chk_ExportAll.Checked;
+			m_TextEdit_ShellCmd_Export_Single.Enabled = m_Check_ShellCmd_Export_Single.Checked;
 			m_TextEdit_ShellCmd_Export_All.Enabled = m_Check_ShellCmd_Export_All.Checked;
 		}
 
 		#region VALUE CHANGE EVENT HANDLERS	-------------------------
 
-		void Check_Export_Single_CheckedChanged(System.Object sender, System.EventArgs e)
+		void m_Check_OpenDestinationFolder_CheckedChanged(System.Object sender, System.EventArgs e)
 		{
 			Deploy_UIValidation();
 		}
@@ -126,7 +126,7 @@ namespace MessageExport.Forms
 			Deploy_UIValidation();
 		}
 
-		void chk_ExportAll_CheckedChanged(System.Object sender, System.EventArgs e)
+		void m_Check_ShellCmd_Export_Single_CheckedChanged(System.Object sender, System.EventArgs e)
 		{
 			Deploy_UIValidation();
 		}

@@ -24,8 +24,8 @@ namespace MessageExport.Forms
         private TextEdit nametemplateTextEdit;
         private SimpleButton testSchemaSimpleButton;
         private CheckEdit emptyIndexLabel_CheckEdit;
-        private CheckEdit emptyMessageAsSender_CheckEdit;
-        private CheckEdit useAdvancedProperties_checkEdit;
+        private CheckEdit askName_CheckEdit;
+        private CheckEdit useNamingSchema_checkEdit;
         private CheckEdit noRename_checkEdit;
 
         private WizardSchemaControl wizardSchemaControl;
@@ -79,7 +79,7 @@ namespace MessageExport.Forms
 
             if (_profile.ExportName.ExportNameEmptySelection == ExportNameEmptySelection.AskName)
             {
-                emptyMessageAsSender_CheckEdit_CheckedChanged(null, null);
+                askName_CheckEdit_CheckedChanged(null, null);
             }
             else
             {
@@ -91,7 +91,7 @@ namespace MessageExport.Forms
             {
                 case ExportNameSelect.AdvancedNameSchema: noRename_CheckEdit_CheckedChanged(null, null);
                     break;
-                case ExportNameSelect.NamingSchemaWizard: useAdvancedProperties_checkEdit_CheckedChanged(null, null);
+                case ExportNameSelect.NamingSchemaWizard: useNamingSchema_checkEdit_CheckedChanged(null, null);
                     break;
                 default: throw new IndexOutOfRangeException(Resources.ProfileForm_ExportName_DeployProfile);
             }
@@ -114,7 +114,7 @@ namespace MessageExport.Forms
             {
                 _profile.ExportName.ExportNameSelection = ExportNameSelect.AdvancedNameSchema;
             }
-            else if (useAdvancedProperties_checkEdit.Checked)
+            else if (useNamingSchema_checkEdit.Checked)
             {
                 _profile.ExportName.ExportNameSelection = ExportNameSelect.NamingSchemaWizard;
             }
@@ -122,7 +122,7 @@ namespace MessageExport.Forms
             _profile.ExportName.AdvancedNamingSchema.Expression = nametemplateTextEdit.Text;
 
 
-            if (emptyMessageAsSender_CheckEdit.Checked)
+            if (askName_CheckEdit.Checked)
             {
                 _profile.ExportName.ExportNameEmptySelection = ExportNameEmptySelection.AskName;
             }
@@ -143,7 +143,7 @@ namespace MessageExport.Forms
 
             nametemplateTextEdit.Enabled = 
             testSchemaSimpleButton.Enabled = this.noRename_checkEdit.Checked;
-            wizardSchemaControl.Enabled = this.useAdvancedProperties_checkEdit.Checked;
+            wizardSchemaControl.Enabled = this.useNamingSchema_checkEdit.Checked;
             emptyIndexLabelTextEdit.Enabled = this.emptyIndexLabel_CheckEdit.Checked && emptyIndexLabel_CheckEdit.Enabled;
         }
 
@@ -151,13 +151,13 @@ namespace MessageExport.Forms
         private void noRename_CheckEdit_CheckedChanged(object sender, EventArgs e)
         {
             this.noRename_checkEdit.Checked = true;
-            this.useAdvancedProperties_checkEdit.Checked = false;
+            this.useNamingSchema_checkEdit.Checked = false;
             EnableDisable();
         }
 
-        private void useAdvancedProperties_checkEdit_CheckedChanged(object sender, EventArgs e)
+        private void useNamingSchema_checkEdit_CheckedChanged(object sender, EventArgs e)
         {
-            this.useAdvancedProperties_checkEdit.Checked = true;
+            this.useNamingSchema_checkEdit.Checked = true;
             this.noRename_checkEdit.Checked = false;
             EnableDisable();
         }
@@ -166,13 +166,13 @@ namespace MessageExport.Forms
         private void emptyIndexLabel_CheckEdit_CheckedChanged(object sender, EventArgs e)
         {
             this.emptyIndexLabel_CheckEdit.Checked = true;
-            this.emptyMessageAsSender_CheckEdit.Checked = false;
+            this.askName_CheckEdit.Checked = false;
             EnableDisable();
         }
 
-        private void emptyMessageAsSender_CheckEdit_CheckedChanged(object sender, EventArgs e)
+        private void askName_CheckEdit_CheckedChanged(object sender, EventArgs e)
         {
-            this.emptyMessageAsSender_CheckEdit.Checked = true;
+            this.askName_CheckEdit.Checked = true;
             this.emptyIndexLabel_CheckEdit.Checked = false;
             EnableDisable();
         }
@@ -233,15 +233,15 @@ namespace MessageExport.Forms
             this.nametemplateTextEdit = new DevExpress.XtraEditors.TextEdit();
             this.testSchemaSimpleButton = new DevExpress.XtraEditors.SimpleButton();
             this.emptyIndexLabel_CheckEdit = new DevExpress.XtraEditors.CheckEdit();
-            this.emptyMessageAsSender_CheckEdit = new DevExpress.XtraEditors.CheckEdit();
-            this.useAdvancedProperties_checkEdit = new DevExpress.XtraEditors.CheckEdit();
+            this.askName_CheckEdit = new DevExpress.XtraEditors.CheckEdit();
+            this.useNamingSchema_checkEdit = new DevExpress.XtraEditors.CheckEdit();
             this.noRename_checkEdit = new DevExpress.XtraEditors.CheckEdit();
             this.wizardSchemaControl = new MessageCenter.WizardSchemaControl();
             ((System.ComponentModel.ISupportInitialize)(this.emptyIndexLabelTextEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nametemplateTextEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.emptyIndexLabel_CheckEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.emptyMessageAsSender_CheckEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.useAdvancedProperties_checkEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.askName_CheckEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.useNamingSchema_checkEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.noRename_checkEdit.Properties)).BeginInit();
             this.SuspendLayout();
             // 
@@ -299,31 +299,31 @@ namespace MessageExport.Forms
             this.emptyIndexLabel_CheckEdit.TabIndex = 18;
             this.emptyIndexLabel_CheckEdit.Click += new System.EventHandler(this.emptyIndexLabel_CheckEdit_CheckedChanged);
             // 
-            // emptyMessageAsSender_CheckEdit
+            // askName_CheckEdit
             // 
-            this.emptyMessageAsSender_CheckEdit.Location = new System.Drawing.Point(30, 274);
-            this.emptyMessageAsSender_CheckEdit.Name = "emptyMessageAsSender_CheckEdit";
-            this.emptyMessageAsSender_CheckEdit.Properties.Caption = "ask for a name";
-            this.emptyMessageAsSender_CheckEdit.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
-            this.emptyMessageAsSender_CheckEdit.Properties.RadioGroupIndex = 3;
-            this.emptyMessageAsSender_CheckEdit.Properties.ReadOnly = true;
-            this.emptyMessageAsSender_CheckEdit.Size = new System.Drawing.Size(117, 19);
-            this.emptyMessageAsSender_CheckEdit.TabIndex = 17;
-            this.emptyMessageAsSender_CheckEdit.TabStop = false;
-            this.emptyMessageAsSender_CheckEdit.Click += new System.EventHandler(this.emptyMessageAsSender_CheckEdit_CheckedChanged);
+            this.askName_CheckEdit.Location = new System.Drawing.Point(30, 274);
+            this.askName_CheckEdit.Name = "askName_CheckEdit";
+            this.askName_CheckEdit.Properties.Caption = "ask for a name";
+            this.askName_CheckEdit.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
+            this.askName_CheckEdit.Properties.RadioGroupIndex = 3;
+            this.askName_CheckEdit.Properties.ReadOnly = true;
+            this.askName_CheckEdit.Size = new System.Drawing.Size(117, 19);
+            this.askName_CheckEdit.TabIndex = 17;
+            this.askName_CheckEdit.TabStop = false;
+            this.askName_CheckEdit.Click += new System.EventHandler(this.askName_CheckEdit_CheckedChanged);
             // 
-            // useAdvancedProperties_checkEdit
+            // useNamingSchema_checkEdit
             // 
-            this.useAdvancedProperties_checkEdit.Location = new System.Drawing.Point(13, 65);
-            this.useAdvancedProperties_checkEdit.Name = "useAdvancedProperties_checkEdit";
-            this.useAdvancedProperties_checkEdit.Properties.Caption = "Use naming schema";
-            this.useAdvancedProperties_checkEdit.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
-            this.useAdvancedProperties_checkEdit.Properties.RadioGroupIndex = 2;
-            this.useAdvancedProperties_checkEdit.Properties.ReadOnly = true;
-            this.useAdvancedProperties_checkEdit.Size = new System.Drawing.Size(134, 19);
-            this.useAdvancedProperties_checkEdit.TabIndex = 16;
-            this.useAdvancedProperties_checkEdit.TabStop = false;
-            this.useAdvancedProperties_checkEdit.Click += new System.EventHandler(this.useAdvancedProperties_checkEdit_CheckedChanged);
+            this.useNamingSchema_checkEdit.Location = new System.Drawing.Point(13, 65);
+            this.useNamingSchema_checkEdit.Name = "useNamingSchema_checkEdit";
+            this.useNamingSchema_checkEdit.Properties.Caption = "Use naming schema";
+            this.useNamingSchema_checkEdit.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
+            this.useNamingSchema_checkEdit.Properties.RadioGroupIndex = 2;
+            this.useNamingSchema_checkEdit.Properties.ReadOnly = true;
+            this.useNamingSchema_checkEdit.Size = new System.Drawing.Size(134, 19);
+            this.useNamingSchema_checkEdit.TabIndex = 16;
+            this.useNamingSchema_checkEdit.TabStop = false;
+            this.useNamingSchema_checkEdit.Click += new System.EventHandler(this.useNamingSchema_checkEdit_CheckedChanged);
             // 
             // noRename_checkEdit
             // 
@@ -356,8 +356,8 @@ namespace MessageExport.Forms
             this.Controls.Add(this.nametemplateTextEdit);
             this.Controls.Add(this.testSchemaSimpleButton);
             this.Controls.Add(this.emptyIndexLabel_CheckEdit);
-            this.Controls.Add(this.emptyMessageAsSender_CheckEdit);
-            this.Controls.Add(this.useAdvancedProperties_checkEdit);
+            this.Controls.Add(this.askName_CheckEdit);
+            this.Controls.Add(this.useNamingSchema_checkEdit);
             this.Controls.Add(this.noRename_checkEdit);
             this.Controls.Add(this.wizardSchemaControl);
             this.Name = "ProfileForm_ExportName";
@@ -365,8 +365,8 @@ namespace MessageExport.Forms
             ((System.ComponentModel.ISupportInitialize)(this.emptyIndexLabelTextEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nametemplateTextEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.emptyIndexLabel_CheckEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.emptyMessageAsSender_CheckEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.useAdvancedProperties_checkEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.askName_CheckEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.useNamingSchema_checkEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.noRename_checkEdit.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -23,7 +23,7 @@ namespace MessageExport.Forms
         private Label hintLabel;
         private SimpleButton selectNamingFolderSimpleButton;
         private TextEdit selectedNamingFolderTextEdit;
-        private CheckEdit noRenameCheckEdit;
+        private CheckEdit predefinedFolderCheckEdit;
         private CheckEdit selectFolderCheckEdit;
         private Label label_SaveAs;
         private WizardSchemaControl wizardSchemaControl;
@@ -48,7 +48,7 @@ namespace MessageExport.Forms
 
         public void Prepare()
         {
-            SubScribeToEvents();
+            SubscribeToEvents();
         }
 
         public void Apply()
@@ -59,7 +59,7 @@ namespace MessageExport.Forms
         #endregion
 
         #region Init
-        void SubScribeToEvents()
+        void SubscribeToEvents()
         {
             ProfileForm_CompressOutput.EventArchiveSpecified += ProfileForm_CompressOutput_EventArchiveSpecified;
         }
@@ -68,7 +68,7 @@ namespace MessageExport.Forms
         {
             selectNamingFolderSimpleButton.Enabled =
             selectedNamingFolderTextEdit.Enabled =
-            noRenameCheckEdit.Enabled =
+            predefinedFolderCheckEdit.Enabled =
             selectFolderCheckEdit.Enabled = !enabled;
             _archive_selected = enabled;
 
@@ -87,7 +87,7 @@ namespace MessageExport.Forms
             }
             else
             {
-                noRenameCheckEdit_CheckedChanged(null, null);
+                predefinedFolderCheckEdit_CheckedChanged(null, null);
             }
 
             WizardNamingSchema schema = new WizardNamingSchema(
@@ -134,8 +134,8 @@ namespace MessageExport.Forms
         {
             if (!_archive_selected)
             {
-                selectNamingFolderSimpleButton.Enabled = noRenameCheckEdit.Checked;
-                selectedNamingFolderTextEdit.Enabled = noRenameCheckEdit.Checked;
+                selectNamingFolderSimpleButton.Enabled = predefinedFolderCheckEdit.Checked;
+                selectedNamingFolderTextEdit.Enabled = predefinedFolderCheckEdit.Checked;
             }
             wizardSchemaControl.Enabled = generateFolderTreeCheckEdit.Checked;
         }
@@ -144,13 +144,13 @@ namespace MessageExport.Forms
         private void selectFolderCheckEdit_CheckedChanged(object sender, EventArgs e)
         {
             this.selectFolderCheckEdit.Checked = true;
-            this.noRenameCheckEdit.Checked = false;
+            this.predefinedFolderCheckEdit.Checked = false;
             EnableDisable();
         }
 
-        private void noRenameCheckEdit_CheckedChanged(object sender, EventArgs e)
+        private void predefinedFolderCheckEdit_CheckedChanged(object sender, EventArgs e)
         {
-            this.noRenameCheckEdit.Checked = true;
+            this.predefinedFolderCheckEdit.Checked = true;
             this.selectFolderCheckEdit.Checked = false;
             EnableDisable();
         }
@@ -164,7 +164,7 @@ namespace MessageExport.Forms
         private void selectNamingFolderSimpleButton_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog dlg = new FolderBrowserDialog();
-            dlg.Description = Resources.ProfileForm_OutputFolder_selectNamingFolderSimpleButton_Click_selectfolder_msg; ;
+            dlg.Description = Resources.ProfileForm_OutputFolder_selectNamingFolderSimpleButton_Click_selectfolder_msg;
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 this.selectedNamingFolderTextEdit.Text = dlg.SelectedPath;
@@ -197,7 +197,7 @@ namespace MessageExport.Forms
             this.hintLabel = new System.Windows.Forms.Label();
             this.selectNamingFolderSimpleButton = new DevExpress.XtraEditors.SimpleButton();
             this.selectedNamingFolderTextEdit = new DevExpress.XtraEditors.TextEdit();
-            this.noRenameCheckEdit = new DevExpress.XtraEditors.CheckEdit();
+            this.predefinedFolderCheckEdit = new DevExpress.XtraEditors.CheckEdit();
             this.selectFolderCheckEdit = new DevExpress.XtraEditors.CheckEdit();
             this.label_SaveAs = new System.Windows.Forms.Label();
             this.wizardSchemaControl = new MessageCenter.WizardSchemaControl();
@@ -205,7 +205,7 @@ namespace MessageExport.Forms
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             ((System.ComponentModel.ISupportInitialize)(this.generateFolderTreeCheckEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.selectedNamingFolderTextEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.noRenameCheckEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.predefinedFolderCheckEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.selectFolderCheckEdit.Properties)).BeginInit();
             this.SuspendLayout();
             // 
@@ -245,18 +245,18 @@ namespace MessageExport.Forms
             this.selectedNamingFolderTextEdit.Size = new System.Drawing.Size(278, 20);
             this.selectedNamingFolderTextEdit.TabIndex = 28;
             // 
-            // noRenameCheckEdit
+            // predefinedFolderCheckEdit
             // 
-            this.noRenameCheckEdit.Location = new System.Drawing.Point(20, 57);
-            this.noRenameCheckEdit.Name = "noRenameCheckEdit";
-            this.noRenameCheckEdit.Properties.Caption = "Create folders using provided name";
-            this.noRenameCheckEdit.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
-            this.noRenameCheckEdit.Properties.RadioGroupIndex = 6;
-            this.noRenameCheckEdit.Properties.ReadOnly = true;
-            this.noRenameCheckEdit.Size = new System.Drawing.Size(105, 19);
-            this.noRenameCheckEdit.TabIndex = 39;
-            this.noRenameCheckEdit.TabStop = false;
-            this.noRenameCheckEdit.Click += new System.EventHandler(this.noRenameCheckEdit_CheckedChanged);
+            this.predefinedFolderCheckEdit.Location = new System.Drawing.Point(20, 57);
+            this.predefinedFolderCheckEdit.Name = "predefinedFolderCheckEdit";
+            this.predefinedFolderCheckEdit.Properties.Caption = "Create folders using provided name";
+            this.predefinedFolderCheckEdit.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
+            this.predefinedFolderCheckEdit.Properties.RadioGroupIndex = 6;
+            this.predefinedFolderCheckEdit.Properties.ReadOnly = true;
+            this.predefinedFolderCheckEdit.Size = new System.Drawing.Size(105, 19);
+            this.predefinedFolderCheckEdit.TabIndex = 39;
+            this.predefinedFolderCheckEdit.TabStop = false;
+            this.predefinedFolderCheckEdit.Click += new System.EventHandler(this.predefinedFolderCheckEdit_CheckedChanged);
             // 
             // selectFolderCheckEdit
             // 
@@ -318,7 +318,7 @@ namespace MessageExport.Forms
             this.Controls.Add(this.hintLabel);
             this.Controls.Add(this.selectNamingFolderSimpleButton);
             this.Controls.Add(this.selectedNamingFolderTextEdit);
-            this.Controls.Add(this.noRenameCheckEdit);
+            this.Controls.Add(this.predefinedFolderCheckEdit);
             this.Controls.Add(this.selectFolderCheckEdit);
             this.Controls.Add(this.label_SaveAs);
             this.Controls.Add(this.wizardSchemaControl);
@@ -326,7 +326,7 @@ namespace MessageExport.Forms
             this.Size = new System.Drawing.Size(424, 350);
             ((System.ComponentModel.ISupportInitialize)(this.generateFolderTreeCheckEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.selectedNamingFolderTextEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.noRenameCheckEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.predefinedFolderCheckEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.selectFolderCheckEdit.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
