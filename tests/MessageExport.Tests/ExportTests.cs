@@ -1,4 +1,4 @@
-// The export jobs (issue 7, items 3-11): the user clicks "Message Export" with a profile active; the files written
+// The export jobs: the user clicks "Message Export" with a profile active; the files written
 // are read back. The trial is in force, so each click exports at most one message (MailExporter's own licence check).
 using System;
 using System.Drawing;

@@ -7,16 +7,16 @@ namespace MessageCenter
 	{
 		public static string NormalizationFileNameFromArray(string[] filenameitemarray)
 		{
-			string text = string.Empty;
-			foreach (string text2 in filenameitemarray)
+			string fileName = string.Empty;
+			foreach (string item in filenameitemarray)
 			{
-				text += text2;
+				fileName += item;
 			}
 			foreach (char oldChar in NormalizeNaming._invalidFileNameChars)
 			{
-				text = text.Replace(oldChar, '_');
+				fileName = fileName.Replace(oldChar, '_');
 			}
-			return text;
+			return fileName;
 		}
 
 		private static char[] _invalidFileNameChars = Path.GetInvalidFileNameChars();

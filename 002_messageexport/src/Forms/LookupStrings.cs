@@ -4,7 +4,7 @@ namespace MessageExport.Forms
 {
     internal static class LookupStrings
     {
-        internal static string u(int id)
+        internal static string Get(int id)
         {
             return Resources.ResourceManager.GetString("LookupStrings." + id, Resources.Culture);
         }

@@ -50,15 +50,15 @@ namespace MessageExport.Forms
             // 
             this.label_ArchivePassword.AutoSize = true;
             this.label_ArchivePassword.Location = new System.Drawing.Point(64, 293);
-            this.label_ArchivePassword.Name = LookupStrings.u(962291427);
+            this.label_ArchivePassword.Name = LookupStrings.Get(962291427);
             this.label_ArchivePassword.Size = new System.Drawing.Size(53, 13);
             this.label_ArchivePassword.TabIndex = 54;
-            this.label_ArchivePassword.Text = LookupStrings.u(962291409);
+            this.label_ArchivePassword.Text = LookupStrings.Get(962291409);
             // 
             // textedit_ArchivePassword
             // 
             this.textedit_ArchivePassword.Location = new System.Drawing.Point(67, 311);
-            this.textedit_ArchivePassword.Name = LookupStrings.u(962291406);
+            this.textedit_ArchivePassword.Name = LookupStrings.Get(962291406);
             this.textedit_ArchivePassword.Properties.PasswordChar = '*';
             this.textedit_ArchivePassword.Size = new System.Drawing.Size(237, 20);
             this.textedit_ArchivePassword.TabIndex = 53;
@@ -66,8 +66,8 @@ namespace MessageExport.Forms
             // checkedit_ProtectWithPassword
             // 
             this.checkedit_ProtectWithPassword.Location = new System.Drawing.Point(46, 269);
-            this.checkedit_ProtectWithPassword.Name = LookupStrings.u(962291379);
-            this.checkedit_ProtectWithPassword.Properties.Caption = LookupStrings.u(962291355);
+            this.checkedit_ProtectWithPassword.Name = LookupStrings.Get(962291379);
+            this.checkedit_ProtectWithPassword.Properties.Caption = LookupStrings.Get(962291355);
             this.checkedit_ProtectWithPassword.Size = new System.Drawing.Size(117, 19);
             this.checkedit_ProtectWithPassword.TabIndex = 52;
             this.checkedit_ProtectWithPassword.CheckedChanged += new System.EventHandler(this.checkedit_ProtectWithPassword_CheckedChanged);
@@ -76,15 +76,15 @@ namespace MessageExport.Forms
             // 
             this.label_CompressLevel.AutoSize = true;
             this.label_CompressLevel.Location = new System.Drawing.Point(45, 218);
-            this.label_CompressLevel.Name = LookupStrings.u(962291330);
+            this.label_CompressLevel.Name = LookupStrings.Get(962291330);
             this.label_CompressLevel.Size = new System.Drawing.Size(92, 13);
             this.label_CompressLevel.TabIndex = 51;
-            this.label_CompressLevel.Text = LookupStrings.u(962291568);
+            this.label_CompressLevel.Text = LookupStrings.Get(962291568);
             // 
             // comboboxedit_CompressLevel
             // 
             this.comboboxedit_CompressLevel.Location = new System.Drawing.Point(48, 240);
-            this.comboboxedit_CompressLevel.Name = LookupStrings.u(962291544);
+            this.comboboxedit_CompressLevel.Name = LookupStrings.Get(962291544);
             this.comboboxedit_CompressLevel.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.comboboxedit_CompressLevel.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
@@ -97,24 +97,24 @@ namespace MessageExport.Forms
             this.label_Options.Enabled = false;
             this.label_Options.ForeColor = System.Drawing.SystemColors.ControlDark;
             this.label_Options.Location = new System.Drawing.Point(9, 192);
-            this.label_Options.Name = LookupStrings.u(962291520);
+            this.label_Options.Name = LookupStrings.Get(962291520);
             this.label_Options.Size = new System.Drawing.Size(82, 13);
             this.label_Options.TabIndex = 49;
-            this.label_Options.Text = LookupStrings.u(962291518);
+            this.label_Options.Text = LookupStrings.Get(962291518);
             // 
             // checkedit_AskForUserChoose
             // 
             this.checkedit_AskForUserChoose.Location = new System.Drawing.Point(215, 158);
-            this.checkedit_AskForUserChoose.Name = LookupStrings.u(962291495);
-            this.checkedit_AskForUserChoose.Properties.Caption = LookupStrings.u(962291457);
+            this.checkedit_AskForUserChoose.Name = LookupStrings.Get(962291495);
+            this.checkedit_AskForUserChoose.Properties.Caption = LookupStrings.Get(962291457);
             this.checkedit_AskForUserChoose.Size = new System.Drawing.Size(105, 19);
             this.checkedit_AskForUserChoose.TabIndex = 48;
             // 
             // radio_OverwriteExisting
             // 
             this.radio_OverwriteExisting.Location = new System.Drawing.Point(65, 158);
-            this.radio_OverwriteExisting.Name = LookupStrings.u(962291689);
-            this.radio_OverwriteExisting.Properties.Caption = LookupStrings.u(962291678);
+            this.radio_OverwriteExisting.Name = LookupStrings.Get(962291689);
+            this.radio_OverwriteExisting.Properties.Caption = LookupStrings.Get(962291678);
             this.radio_OverwriteExisting.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
             this.radio_OverwriteExisting.Properties.RadioGroupIndex = 10;
             this.radio_OverwriteExisting.Properties.ReadOnly = true;
@@ -127,8 +127,8 @@ namespace MessageExport.Forms
             // 
             this.radio_RenameIfExisted.EditValue = true;
             this.radio_RenameIfExisted.Location = new System.Drawing.Point(65, 135);
-            this.radio_RenameIfExisted.Name = LookupStrings.u(962291640);
-            this.radio_RenameIfExisted.Properties.Caption = LookupStrings.u(962291619);
+            this.radio_RenameIfExisted.Name = LookupStrings.Get(962291640);
+            this.radio_RenameIfExisted.Properties.Caption = LookupStrings.Get(962291619);
             this.radio_RenameIfExisted.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
             this.radio_RenameIfExisted.Properties.RadioGroupIndex = 9;
             this.radio_RenameIfExisted.Properties.ReadOnly = true;
@@ -139,24 +139,24 @@ namespace MessageExport.Forms
             // simplebutton_ChooseFileName
             // 
             this.simplebutton_ChooseFileName.Location = new System.Drawing.Point(310, 105);
-            this.simplebutton_ChooseFileName.Name = LookupStrings.u(962291585);
+            this.simplebutton_ChooseFileName.Name = LookupStrings.Get(962291585);
             this.simplebutton_ChooseFileName.Size = new System.Drawing.Size(75, 23);
             this.simplebutton_ChooseFileName.TabIndex = 45;
-            this.simplebutton_ChooseFileName.Text = LookupStrings.u(962296363);
+            this.simplebutton_ChooseFileName.Text = LookupStrings.Get(962296363);
             this.simplebutton_ChooseFileName.Click += new System.EventHandler(this.simplebutton_ChooseFileName_Click);
             // 
             // textedit_PredefinedFileName
             // 
             this.textedit_PredefinedFileName.Location = new System.Drawing.Point(68, 107);
-            this.textedit_PredefinedFileName.Name = LookupStrings.u(962289778);
+            this.textedit_PredefinedFileName.Name = LookupStrings.Get(962289778);
             this.textedit_PredefinedFileName.Size = new System.Drawing.Size(236, 20);
             this.textedit_PredefinedFileName.TabIndex = 44;
             // 
             // radio_CompressFolder
             // 
             this.radio_CompressFolder.Location = new System.Drawing.Point(46, 79);
-            this.radio_CompressFolder.Name = LookupStrings.u(962289755);
-            this.radio_CompressFolder.Properties.Caption = LookupStrings.u(962289729);
+            this.radio_CompressFolder.Name = LookupStrings.Get(962289755);
+            this.radio_CompressFolder.Properties.Caption = LookupStrings.Get(962289729);
             this.radio_CompressFolder.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
             this.radio_CompressFolder.Properties.RadioGroupIndex = 8;
             this.radio_CompressFolder.Properties.ReadOnly = true;
@@ -168,8 +168,8 @@ namespace MessageExport.Forms
             // radio_CompressEach
             // 
             this.radio_CompressEach.Location = new System.Drawing.Point(46, 56);
-            this.radio_CompressEach.Name = LookupStrings.u(962289690);
-            this.radio_CompressEach.Properties.Caption = LookupStrings.u(962289919);
+            this.radio_CompressEach.Name = LookupStrings.Get(962289690);
+            this.radio_CompressEach.Properties.Caption = LookupStrings.Get(962289919);
             this.radio_CompressEach.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
             this.radio_CompressEach.Properties.RadioGroupIndex = 7;
             this.radio_CompressEach.Properties.ReadOnly = true;
@@ -182,8 +182,8 @@ namespace MessageExport.Forms
             // 
             this.radio_AutomaticalyCompress.EditValue = true;
             this.radio_AutomaticalyCompress.Location = new System.Drawing.Point(46, 33);
-            this.radio_AutomaticalyCompress.Name = LookupStrings.u(962289877);
-            this.radio_AutomaticalyCompress.Properties.Caption = LookupStrings.u(962289852);
+            this.radio_AutomaticalyCompress.Name = LookupStrings.Get(962289877);
+            this.radio_AutomaticalyCompress.Properties.Caption = LookupStrings.Get(962289852);
             this.radio_AutomaticalyCompress.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
             this.radio_AutomaticalyCompress.Properties.RadioGroupIndex = 6;
             this.radio_AutomaticalyCompress.Properties.ReadOnly = true;
@@ -197,16 +197,16 @@ namespace MessageExport.Forms
             this.label_CompressMethod.Enabled = false;
             this.label_CompressMethod.ForeColor = System.Drawing.SystemColors.ControlDark;
             this.label_CompressMethod.Location = new System.Drawing.Point(9, 8);
-            this.label_CompressMethod.Name = LookupStrings.u(962289826);
+            this.label_CompressMethod.Name = LookupStrings.Get(962289826);
             this.label_CompressMethod.Size = new System.Drawing.Size(82, 13);
             this.label_CompressMethod.TabIndex = 38;
-            this.label_CompressMethod.Text = LookupStrings.u(962289808);
+            this.label_CompressMethod.Text = LookupStrings.Get(962289808);
             // 
             // groupbox_OptionsLine
             // 
             this.groupbox_OptionsLine.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.groupbox_OptionsLine.Location = new System.Drawing.Point(97, 199);
-            this.groupbox_OptionsLine.Name = LookupStrings.u(962297365);
+            this.groupbox_OptionsLine.Name = LookupStrings.Get(962297365);
             this.groupbox_OptionsLine.Size = new System.Drawing.Size(312, 3);
             this.groupbox_OptionsLine.TabIndex = 55;
             this.groupbox_OptionsLine.TabStop = false;
@@ -215,7 +215,7 @@ namespace MessageExport.Forms
             // 
             this.groupbox_CompressMethodLine.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.groupbox_CompressMethodLine.Location = new System.Drawing.Point(97, 14);
-            this.groupbox_CompressMethodLine.Name = LookupStrings.u(962297349);
+            this.groupbox_CompressMethodLine.Name = LookupStrings.Get(962297349);
             this.groupbox_CompressMethodLine.Size = new System.Drawing.Size(312, 3);
             this.groupbox_CompressMethodLine.TabIndex = 50;
             this.groupbox_CompressMethodLine.TabStop = false;
@@ -241,7 +241,7 @@ namespace MessageExport.Forms
             this.Controls.Add(this.radio_CompressEach);
             this.Controls.Add(this.radio_AutomaticalyCompress);
             this.Controls.Add(this.label_CompressMethod);
-            this.Name = LookupStrings.u(962289796);
+            this.Name = LookupStrings.Get(962289796);
             this.Size = new System.Drawing.Size(424, 350);
             ((System.ComponentModel.ISupportInitialize)(this.textedit_ArchivePassword.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkedit_ProtectWithPassword.Properties)).EndInit();

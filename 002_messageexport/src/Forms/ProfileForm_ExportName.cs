@@ -65,8 +65,8 @@ namespace MessageExport.Forms
             sfields.Add(new FromNameNSField());
             sfields.Add(new FromEmailNameNSField());
             sfields.Add(new SubjectNSField());
-            WizardNamingSchema ss = new WizardNamingSchema(sfields);
-            this.wizardSchemaControl.Schema = ss;
+            WizardNamingSchema schema = new WizardNamingSchema(sfields);
+            this.wizardSchemaControl.Schema = schema;
         }
 
         void DeployProfile()
