@@ -235,9 +235,8 @@ namespace MessageCenter
 			src = src.Replace('і', '_');
 			src = src.Replace('é', 'e');
 			
-			string illegal = new string(Path.GetInvalidPathChars());
-			illegal += '#';
-			src = ExportProfileHelper.ValidateName(src, illegal.ToCharArray(), '_');
+			string invalidChars = new string(Path.GetInvalidPathChars()) + '#';
+			src = ExportProfileHelper.ValidateName(src, invalidChars.ToCharArray(), '_');
 
 			if (rc == xcdError.xerSuccess) {
 				XceedZipItems items = contents as XceedZipItems;
